@@ -1,0 +1,32 @@
+using System.Windows.Forms;
+
+namespace Ixrorio.Fern
+{
+	/// <summary>A rich text box that takes text dropped onto it at the drop point.</summary>
+	public class DragDropRichTextBox : RichTextBox
+	{
+		public DragDropRichTextBox()
+		{
+			AllowDrop = true;
+		}
+
+		protected override void OnDragEnter(DragEventArgs e)
+		{
+			e.Effect = e.Data.GetDataPresent(DataFormats.Text) ? DragDropEffects.Copy : DragDropEffects.None;
+			base.OnDragEnter(e);
+		}
+
+		protected override void OnDragDrop(DragEventArgs e)
+		{
+			string text = e.Data.GetData(DataFormats.Text) as string;
+			if (text != null)
+			{
+				int index = GetCharIndexFromPosition(PointToClient(new System.Drawing.Point(e.X, e.Y)));
+				SelectionStart = index;
+				SelectionLength = 0;
+				SelectedText = text;
+			}
+			base.OnDragDrop(e);
+		}
+	}
+}

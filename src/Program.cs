@@ -1,0 +1,8 @@
+namespace Ixrorio
+{
+    static class Program
+    {
+        [System.STAThread]
+        static void Main(string[] args) { }
+    }
+}

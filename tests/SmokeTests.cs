@@ -1,0 +1,8 @@
+using Xunit;
+namespace Ixrorio.Tests
+{
+    public class SmokeTests
+    {
+        [Fact] public void Builds() { Assert.True(true); }
+    }
+}
