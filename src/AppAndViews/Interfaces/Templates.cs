@@ -28,6 +28,8 @@ namespace Ixrorio.AppAndViews.Interfaces
         string TooltipHeader { get; }
         string TooltipBody { get; }
         string TooltipFooter { get; }
+        /// <summary>The script of the small map a map template makes; null for a box template.</summary>
+        string Script { get; }
     }
 
     /// <summary>A group of templates, loaded when first opened.</summary>
