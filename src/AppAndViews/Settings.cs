@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Ixrorio.AppAndViews
 {
@@ -41,7 +42,7 @@ namespace Ixrorio.AppAndViews
 						{
 							int i = line.IndexOf('=');
 							if (i > 0)
-								_values[line.Substring(0, i)] = line.Substring(i + 1).Replace("\\n", "\n").Replace("\\\\", "\\");
+								_values[line.Substring(0, i)] = Regex.Replace(line.Substring(i + 1), @"\\(.)", m => m.Groups[1].Value == "n" ? "\n" : m.Groups[1].Value);
 						}
 					}
 				}

@@ -17,6 +17,12 @@ namespace Ixrorio.AppAndViews.Interfaces
         event FormClosedEventHandler FormClosed;
         void ShowInBrowser(string url);
         void ShowIntroWizard();
+        /// <summary>The window's own script lines, appended to the document's ("" or "\r\nSetScratchpadText(...)\r\n").</summary>
+        string ToPersistance();
+        string GetScratchpadText();
+        /// <summary>Gives a loaded document's scratchpad (its SetScratchpadText line) to the window.</summary>
+        void SetScratchpadText(string text);
+        void ApplyUserPreferences(IUserPreferences preferences);
     }
 
     /// <summary>What every application object offers: its window manager and its document's services.</summary>
@@ -61,6 +67,7 @@ namespace Ixrorio.AppAndViews.Interfaces
     /// <summary>A file dragged onto the window.</summary>
     public interface IExternalFile
     {
+        string Path { get; }
         bool CanBeLoaded { get; }
     }
 

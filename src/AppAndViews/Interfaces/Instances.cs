@@ -5,6 +5,14 @@ namespace Ixrorio.AppAndViews.Interfaces
     {
         IInstance[] GetOpenInstances();
         IUserPreferences UserPreferences { get; }
+        /// <summary>The file dialogs and message boxes all windows share.</summary>
+        IFileDialogMgmt Dialogs { get; }
+        /// <summary>A window's document has opened (MasterApp's constructor calls it).</summary>
+        void Add(IInstance instance);
+        /// <summary>A window has closed; the preferences are written.</summary>
+        void Remove(IInstance instance);
+        /// <summary>Opens a new window on the document at path (null or "": a new document).</summary>
+        void OpenInNewWindow(string path);
     }
 
     /// <summary>One open window and its document.</summary>

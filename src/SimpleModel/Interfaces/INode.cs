@@ -36,7 +36,7 @@ namespace Ixrorio.SimpleModel.Interfaces
         IList<INode> Children { get; }
         /// <summary>"" means the box has no image.</summary>
         string ImageKey { get; }
-        /// <summary>null means the box has no link.</summary>
+        /// <summary>Never null: a box without a link has an empty Url.</summary>
         IHyperlink Hyperlink { get; }
         MapType MyMapType { get; }
         /// <summary>This node and all below it, parents before children.</summary>
