@@ -8,6 +8,12 @@ namespace Ixrorio.SimpleModel
 	/// <summary>How a box shows its children on the canvas.</summary>
 	public enum ChildrenDisplay { Shown, Hidden, Folded }
 
+	/// <summary>
+	/// How a map is laid out around the box that carries it (one box of a map at most): all of the
+	/// map, closer together, or only the box with its parent, children, ancestors or descendants.
+	/// </summary>
+	public enum MapLayout { Normal, Compact, ShowParent, ShowChildren, ShowAncestors, ShowDescendants }
+
 	/// <summary>A box kind, with what the kind allows.</summary>
 	public class Flavor : IFlavor
 	{
@@ -67,6 +73,9 @@ namespace Ixrorio.SimpleModel
 		public MapType MyMapType { get { return _parent != null ? _parent.MyMapType : _mapType; } }
 		public ChildrenDisplay ChildrenDisplay { get; internal set; }
 		public bool HeadingLocked { get; internal set; }
+		/// <summary>Drawn as a small stub with the start of its text.</summary>
+		public bool Minimized { get; internal set; }
+		public MapLayout Layout { get; internal set; }
 		/// <summary>Where a map (a root) sits on the canvas.</summary>
 		public Point Position { get; internal set; }
 

@@ -24,6 +24,7 @@ namespace Ixrorio.SimpleModel
 	///   NewMap(id, MapType, NodeFlavor, "text", x, y)    AddChild(id, parentId, NodeFlavor, "text")
 	///   SetHyperlink(id, "url", "description", bool)     SetImageKey(id, "key")
 	///   SetChildrenDisplay(id, ChildrenDisplay)          LockHeading(id, bool)
+	///   SetMinimized(id, bool)                           SetLayout(id, MapLayout)
 	///   SetBackgroundImage("key")   SetBackgroundVisibility(n)   LockWorkspace(bool)   Image("key", "base64")
 	///   SetScratchpadText("text")   (the window's line, see IGui.ToPersistance)
 	/// </summary>
@@ -31,14 +32,14 @@ namespace Ixrorio.SimpleModel
 	{
 		public static string Write(Workspace ws) { return Write(ws, ws._roots, true); }
 
-		internal static string Write(Workspace ws, IEnumerable<INode> maps, bool withWorkspace)
+		internal static string Write(Workspace ws, IEnumerable<INode> maps, bool withWorkspace, bool withChildren = true)
 		{
 			StringBuilder sb = new StringBuilder();
 			Dictionary<INode, int> ids = new Dictionary<INode, int>();
 			SortedSet<string> images = new SortedSet<string>(StringComparer.Ordinal);
 			foreach (Node map in maps)
 			{
-				foreach (Node n in map.DepthFirstOrdered(true))
+				foreach (Node n in withChildren ? map.DepthFirstOrdered(true) : new[] { map })
 				{
 					int id = ids.Count + 1;
 					ids[n] = id;
@@ -58,6 +59,10 @@ namespace Ixrorio.SimpleModel
 						Line(sb, "SetChildrenDisplay", id, n.ChildrenDisplay);
 					if (n.HeadingLocked)
 						Line(sb, "LockHeading", id, true);
+					if (n.Minimized)
+						Line(sb, "SetMinimized", id, true);
+					if (n.Layout != MapLayout.Normal)
+						Line(sb, "SetLayout", id, n.Layout);
 				}
 			}
 			if (withWorkspace)
@@ -117,6 +122,12 @@ namespace Ixrorio.SimpleModel
 							break;
 						case "LockHeading/2":
 							ws.LockHeading(ids[Int(a[0])], bool.Parse(a[1]));
+							break;
+						case "SetMinimized/2":
+							ws.SetMinimized(ids[Int(a[0])], bool.Parse(a[1]));
+							break;
+						case "SetLayout/2":
+							ws.SetLayout(ids[Int(a[0])], Enum<MapLayout>(a[1]));
 							break;
 						case "SetBackgroundImage/1":
 							ws.SetBackgroundImage(a[0]);

@@ -77,6 +77,8 @@ namespace Ixrorio.SimpleModel
 		public void SetImageKey(INode node, string key) { Set(() => N(node).ImageKey, v => N(node).ImageKey = v, key ?? ""); }
 		public void SetChildrenDisplay(INode node, ChildrenDisplay display) { Set(() => N(node).ChildrenDisplay, v => N(node).ChildrenDisplay = v, display); }
 		public void LockHeading(INode node, bool locked) { Set(() => N(node).HeadingLocked, v => N(node).HeadingLocked = v, locked); }
+		public void SetMinimized(INode node, bool minimized) { Set(() => N(node).Minimized, v => N(node).Minimized = v, minimized); }
+		public void SetLayout(INode node, MapLayout layout) { Set(() => N(node).Layout, v => N(node).Layout = v, layout); }
 		public void SetMapPosition(INode map, Point position) { Set(() => N(map).Position, v => N(map).Position = v, position); }
 		public void SetBackgroundImage(string key) { Set(() => BackgroundImage, v => BackgroundImage = v, key ?? ""); }
 		public void SetLocked(bool locked) { Set(() => Locked, v => Locked = v, locked); }
@@ -116,6 +118,9 @@ namespace Ixrorio.SimpleModel
 
 		/// <summary>The branch as a script of one map, with the images it shows (what the clipboard carries).</summary>
 		public string BranchToScript(INode node) { return Script.Write(this, new INode[] { node }, false); }
+
+		/// <summary>The box alone (without its children) as a script of one map.</summary>
+		public string BoxToScript(INode node) { return Script.Write(this, new INode[] { node }, false, false); }
 
 		/// <summary>
 		/// Adds the maps of a script under parent from index on (-1: last), or as maps when parent is
