@@ -185,7 +185,7 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void DropsMakeBoxesAndRightClickAsksForTheMenu()
+		public void DropsMakeBoxesTheLinkMarkOpensTheLinkAndRightClickAsksForTheMenu()
 		{
 			TemplateManager templates = (TemplateManager)_app.TemplateMgr;
 			templates.LoadGroup("basic");
@@ -202,6 +202,9 @@ namespace Ixrorio.Tests
 			INode linked = _app.GetRoots()[2];
 			Assert.Equal("http://example.org/x", linked.Hyperlink.Url);
 			Assert.Equal("X", linked.Text);
+			RectangleF mark = _view.Canvas.Transform.ToScreen(Canvas.LinkMark(_view.Laid(linked)));
+			Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, (int)mark.X + 5, (int)mark.Y + 5, 0));
+			Assert.Equal("http://example.org/x", ((FakeGui)_app.Gui).Browsed);
 
 			Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, At(basis).X, At(basis).Y, 0));
 			Assert.Equal(ContextMenuType.Node, _menu);

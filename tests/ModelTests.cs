@@ -15,12 +15,12 @@ namespace Ixrorio.Tests
 {
 	class FakeGui : IGui
 	{
-		public string Scratchpad = "";
+		public string Scratchpad = "", Browsed;
 		public Point Location { get { return Point.Empty; } }
 		public int Width { get { return 900; } }
 		public int Height { get { return 700; } }
 		public event FormClosedEventHandler FormClosed { add { } remove { } }
-		public void ShowInBrowser(string url) { }
+		public void ShowInBrowser(string url) { Browsed = url; }
 		public void ShowIntroWizard() { }
 		public string ToPersistance() { return Scratchpad == "" ? "" : "\r\nSetScratchpadText(" + Constants.QuoteText(Scratchpad) + ")\r\n"; }
 		public string GetScratchpadText() { return Scratchpad; }

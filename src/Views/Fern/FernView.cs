@@ -447,7 +447,8 @@ namespace Ixrorio.Views.Fern
 			if (!CanDetach)
 				return;
 			Node n = Sel;
-			float top = Laid(n).TreeBounds.Top;
+			ControllerNode c = Laid(n);
+			float top = c == null ? MARGIN : c.TreeBounds.Top;
 			using (Block())
 				Workspace.DetachBranch(n, Point.Round(new PointF(WorkspaceBounds().Right + MARGIN, top)));
 			Select(n);
