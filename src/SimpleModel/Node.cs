@@ -14,6 +14,9 @@ namespace Ixrorio.SimpleModel
 	/// </summary>
 	public enum MapLayout { Normal, Compact, ShowParent, ShowChildren, ShowAncestors, ShowDescendants }
 
+	/// <summary>How big a box shows its image: a thumbnail (at most Canvas.IMAGE_MAX_H high), or as wide as the box.</summary>
+	public enum ImageDisplay { Thumbnail, BoxWidth }
+
 	/// <summary>A box kind, with what the kind allows.</summary>
 	public class Flavor : IFlavor
 	{
@@ -68,6 +71,7 @@ namespace Ixrorio.SimpleModel
 		public INode Parent { get { return _parent; } }
 		public IList<INode> Children { get { return _children.AsReadOnly(); } }
 		public string ImageKey { get; internal set; }
+		public ImageDisplay ImageDisplay { get; internal set; }
 		/// <summary>Never null: a box without a link has Hyperlink.None.</summary>
 		public IHyperlink Hyperlink { get; internal set; }
 		public MapType MyMapType { get { return _parent != null ? _parent.MyMapType : _mapType; } }

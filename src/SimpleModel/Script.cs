@@ -22,7 +22,7 @@ namespace Ixrorio.SimpleModel
 	/// Constants.QuoteText, other arguments bare (ids, numbers, enum names, True/False). Boxes are
 	/// numbered from 1 in the order they are made:
 	///   NewMap(id, MapType, NodeFlavor, "text", x, y)    AddChild(id, parentId, NodeFlavor, "text")
-	///   SetHyperlink(id, "url", "description", bool)     SetImageKey(id, "key")
+	///   SetHyperlink(id, "url", "description", bool)     SetImageKey(id, "key")   SetImageDisplay(id, ImageDisplay)
 	///   SetChildrenDisplay(id, ChildrenDisplay)          LockHeading(id, bool)
 	///   SetMinimized(id, bool)                           SetLayout(id, MapLayout)
 	///   SetBackgroundImage("key")   SetBackgroundVisibility(n)   LockWorkspace(bool)   Image("key", "base64")
@@ -55,6 +55,8 @@ namespace Ixrorio.SimpleModel
 						Line(sb, "SetImageKey", id, Q(n.ImageKey));
 						images.Add(n.ImageKey);
 					}
+					if (n.ImageDisplay != ImageDisplay.Thumbnail)
+						Line(sb, "SetImageDisplay", id, n.ImageDisplay);
 					if (n.ChildrenDisplay != ChildrenDisplay.Shown)
 						Line(sb, "SetChildrenDisplay", id, n.ChildrenDisplay);
 					if (n.HeadingLocked)
@@ -116,6 +118,9 @@ namespace Ixrorio.SimpleModel
 							break;
 						case "SetImageKey/2":
 							ws.SetImageKey(ids[Int(a[0])], a[1]);
+							break;
+						case "SetImageDisplay/2":
+							ws.SetImageDisplay(ids[Int(a[0])], Enum<ImageDisplay>(a[1]));
 							break;
 						case "SetChildrenDisplay/2":
 							ws.SetChildrenDisplay(ids[Int(a[0])], Enum<ChildrenDisplay>(a[1]));

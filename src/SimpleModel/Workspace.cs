@@ -75,6 +75,7 @@ namespace Ixrorio.SimpleModel
 		public void SetText(INode node, string text) { Set(() => N(node).Text, v => N(node).Text = v, text ?? ""); }
 		public void SetFlavor(INode node, NodeFlavor flavor) { Set(() => N(node).Kind, v => N(node).Kind = v, flavor); }
 		public void SetImageKey(INode node, string key) { Set(() => N(node).ImageKey, v => N(node).ImageKey = v, key ?? ""); }
+		public void SetImageDisplay(INode node, ImageDisplay display) { Set(() => N(node).ImageDisplay, v => N(node).ImageDisplay = v, display); }
 		public void SetChildrenDisplay(INode node, ChildrenDisplay display) { Set(() => N(node).ChildrenDisplay, v => N(node).ChildrenDisplay = v, display); }
 		public void LockHeading(INode node, bool locked) { Set(() => N(node).HeadingLocked, v => N(node).HeadingLocked = v, locked); }
 		public void SetMinimized(INode node, bool minimized) { Set(() => N(node).Minimized, v => N(node).Minimized = v, minimized); }

@@ -1,3 +1,4 @@
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using Ixrorio.SimpleModel.Interfaces;
 
@@ -43,5 +44,9 @@ namespace Ixrorio.AppAndViews.Interfaces
     /// <summary>The print and page setup dialogs that the canvas uses.</summary>
     public interface IPrintDialogs
     {
+        /// <summary>Lets the user pick the printer and pages; false when cancelled.</summary>
+        bool ShowPrintDialog(PrintDocument document);
+        /// <summary>Lets the user change the paper, orientation and margins; false when cancelled.</summary>
+        bool ShowPageSetupDialog(PrintDocument document);
     }
 }

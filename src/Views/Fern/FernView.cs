@@ -22,7 +22,7 @@ namespace Ixrorio.Views.Fern
 	/// CurrentAbstraction; every change of the model is one block of the app's CommandManager (one
 	/// undo step). Boxes are found (IStringFinder) among those laid out, in map and tree order.
 	/// </summary>
-	public class FernView : IView, IStringFinder
+	public partial class FernView : IView, IStringFinder
 	{
 		const float ZOOM_STEP = 1.25f, PAN_STEP = 10, MARGIN = 40, FIT_MAX = 2;
 		readonly GetContextMenuHandler _menus;
