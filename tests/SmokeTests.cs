@@ -1,8 +1,0 @@
-using Xunit;
-namespace Ixrorio.Tests
-{
-    public class SmokeTests
-    {
-        [Fact] public void Builds() { Assert.True(true); }
-    }
-}
