@@ -3,7 +3,6 @@ using Ixrorio.AppAndViews.Interfaces;
 using DesignByContract;
 using System.IO;
 using Ixrorio.App;
-using Ixrorio.Views.Core;
 using Ixrorio.Views.Fern;
 using System.CodeDom.Compiler;
 using Ixrorio.AppAndViews;

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using System.IO;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
-using Ixrorio.AppAndViews.Services;
 using Ixrorio.Fern;
+using Ixrorio.GUI.Forms;
 using Ixrorio.GUI.Properties;
 using Ixrorio.Licensing;
 using Ixrorio.SimpleModel.Interfaces;
@@ -377,7 +377,7 @@ namespace Ixrorio.GUI
 
             try
             {
-                Licensing.IxrorioLicenseManager.SendErrorReport(bodyToSend, ProxySettings.GetProxy());
+                Licensing.IxrorioLicenseManager.SendErrorReport(bodyToSend, Services.ProxySettings.GetProxy());
                 MessageBox.Show(Resources.ERROR_REPORT_SENT_MESSAGE, Resources.ERROR_REPORT_SENT_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception sendError)
