@@ -14,6 +14,7 @@ namespace Ixrorio.Tests
             Assert.True(p.Exists("debug"));
             Assert.Equal("", p["debug"].Value);
             Assert.False(p.Exists("map.rtnl"));
+            Assert.Equal(new[] { "map.rtnl" }, new System.Collections.Generic.List<string>(System.Linq.Enumerable.Cast<string>(p.NonParameters)));
         }
 
         [Fact]

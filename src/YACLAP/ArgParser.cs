@@ -226,6 +226,11 @@ namespace YACLAP
         {
             get { return (VVPair)_pairs[index]; }
         }
+        /// <summary>The arguments that are not parameters, in the order met.</summary>
+        public StringCollection NonParameters
+        {
+            get { return _nonparameters; }
+        }
 
 
         #region IDisposable Members
