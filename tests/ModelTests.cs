@@ -26,6 +26,15 @@ namespace Ixrorio.Tests
 		public string GetScratchpadText() { return Scratchpad; }
 		public void SetScratchpadText(string text) { Scratchpad = text; }
 		public void ApplyUserPreferences(IUserPreferences preferences) { }
+		public bool TextPanel;
+		public void ShowFind() { }
+		public void FullScreenToggle() { }
+		public void ShowHyperlinkEditor() { }
+		public void ShowImageExportWizard() { }
+		public void ShowBuildPanel(bool show) { }
+		public void ShowTextPanel(bool show) { TextPanel = show; }
+		public bool ShowActivationDialog() { return false; }
+		public void InteractiveExit() { }
 	}
 
 	/// <summary>Answers every dialog with Answer and Path; remembers the exception shown.</summary>

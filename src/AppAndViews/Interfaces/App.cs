@@ -23,6 +23,17 @@ namespace Ixrorio.AppAndViews.Interfaces
         /// <summary>Gives a loaded document's scratchpad (its SetScratchpadText line) to the window.</summary>
         void SetScratchpadText(string text);
         void ApplyUserPreferences(IUserPreferences preferences);
+        // The window's own jobs that actions run.
+        void ShowFind();
+        void FullScreenToggle();
+        void ShowHyperlinkEditor();
+        void ShowImageExportWizard();
+        void ShowBuildPanel(bool show);
+        void ShowTextPanel(bool show);
+        /// <summary>True when the licence was activated.</summary>
+        bool ShowActivationDialog();
+        /// <summary>Closes the window, asking to save a changed document.</summary>
+        void InteractiveExit();
     }
 
     /// <summary>What every application object offers: its window manager and its document's services.</summary>
