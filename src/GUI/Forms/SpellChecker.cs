@@ -285,7 +285,7 @@ namespace Ixrorio.GUI.Forms
 		public DialogResult ShowDialog(object owner) {
 			// An owner that is not an IWin32Window becomes null, so the dialog opens with no
 			// explicit owner.
-			return this.ShowDialog(owner as IWin32Window);
+			return base.ShowDialog(owner as IWin32Window);
 		}
 	
 		// Display a message to the user regarding the spell checking process
