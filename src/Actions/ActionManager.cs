@@ -83,7 +83,7 @@ namespace Ixrorio.Actions
 			TrimCurrentMap = V("Trim", R.trim, "Deletes the empty boxes of the current map.", 0, v => v.TrimCurrentMap(), v => v.CanTrim);
 			AutoTrim = V("Auto Trim", null, "Trims the map each time you finish typing in a box.", 0, v => v.AutoTrim = !v.AutoTrim, null, v => v.AutoTrim);
 			ShowHyperlinkEditor = V("Hyperlink...", R.Hyperlink, "Links the selected box to a web page or a file.", C | Keys.K, v => _gui.ShowHyperlinkEditor(), v => v.CanChangeBox);
-			CheckSpelling = A("Spelling", R.Spelling, "Checks the spelling of the boxes.", Keys.F7, null);
+			CheckSpelling = V("Spelling", R.Spelling, "Checks the spelling of the boxes of the current map.", Keys.F7, v => v.CheckSpelling(), v => v.CanCheckSpelling);
 			LockHeading = V("Lock Text", null, "Locks or unlocks the text of the selected box.", 0, v => v.LockHeading(), v => v.CanLockHeading, v => v.IsHeadingLocked);
 			ChangeBoxTo = A("Change Box", null, "Changes the type of the selected box.", 0, p => CurrentFernView.ChangeBoxTo((NodeFlavor)p), () => Has(v => v.CanChangeBox));
 			SetTint = A("Tint", null, "Tints the selected box.", 0, null);
