@@ -197,6 +197,13 @@ namespace Ixrorio.Tests
 			Assert.True(_view.InEditMode);
 			_view.ExitEditMode();
 
+			templates.LoadGroup("maps");
+			p = _view.Control.PointToScreen(new Point(700, 500));
+			Raise("OnDragDrop", new DragEventArgs(new DataObject(new DragHolder(templates.Item("maps").Templates.Cast<ITemplate>().Single())), 0, p.X, p.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+			INode map = _app.GetRoots().Last();
+			Assert.Equal(new[] { NodeFlavor.Reason, NodeFlavor.Objection }, map.Children.Select(c => c.Flavor.AsEnum).ToArray());
+			_app.CommandManager.Undo();
+
 			p = _view.Control.PointToScreen(new Point(790, 590));
 			Raise("OnDragDrop", new DragEventArgs(new DataObject(new WebDragHolder(new Uri("http://example.org/x"), null, null, "X")), 0, p.X, p.Y, DragDropEffects.Copy, DragDropEffects.Copy));
 			INode linked = _app.GetRoots()[2];
