@@ -31,6 +31,7 @@ namespace Ixrorio.Tests
 		public void FullScreenToggle() { }
 		public void ShowHyperlinkEditor() { }
 		public void ShowImageExportWizard() { }
+		public void ShowWebBundleExportWizard() { }
 		public void ShowBuildPanel(bool show) { }
 		public void ShowTextPanel(bool show) { TextPanel = show; }
 		public bool ShowActivationDialog() { return false; }

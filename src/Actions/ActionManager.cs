@@ -85,7 +85,7 @@ namespace Ixrorio.Actions
 			ShowHyperlinkEditor = V("Hyperlink...", R.Hyperlink, "Links the selected box to a web page or a file.", C | Keys.K, v => _gui.ShowHyperlinkEditor(), v => v.CanChangeBox);
 			CheckSpelling = A("Spelling", R.Spelling, "Checks the spelling of the boxes.", Keys.F7, null);
 			LockHeading = V("Lock Text", null, "Locks or unlocks the text of the selected box.", 0, v => v.LockHeading(), v => v.CanLockHeading, v => v.IsHeadingLocked);
-			ChangeBoxTo = A("Change Box", null, "Changes the type of the selected box.", 0, p => CurrentFernView.ChangeBoxTo((NodeFlavor)p), () => Has(v => v.CanChangeBox));
+			ChangeBoxTo = A("Change Box", null, "Changes the type of the selected box.", 0, p => CurrentFernView.ChangeBoxTo(((Ixrorio.GUI.ItemOptions)p).Flavor), () => Has(v => v.CanChangeBox));
 			SetTint = A("Tint", null, "Tints the selected box.", 0, null);
 			ToggleWorkspaceLock = V("Reader Mode", null, "Locks the whole workspace against changes, or unlocks it.", 0, v => v.ToggleWorkspaceLock(), null, v => v.IsWorkspaceLocked);
 			InsertImage = V("Insert Image...", R.InsertImage, "Shows an image file in the selected box.", 0, v => v.InsertImage(), v => v.CanChangeBox);
@@ -162,8 +162,8 @@ namespace Ixrorio.Actions
 			PrintSetZoom.ValueOf = () => CurrentFernView == null ? null : (object)CurrentFernView.PrintZoom;
 			PrintMultiPageGuides = V("Page Guides", null, "Frames and numbers each page of a print of several pages.", 0, v => v.PrintMultiPageGuides(), null, v => v.MultiPageGuides);
 
-			// Export (the bundle waits for its own issue)
-			ExportAsBundle = A("Export Bundle...", null, "Saves the document with its pictures and outline as a web page.", 0, null);
+			// Export
+			ExportAsBundle = V("Export Bundle...", null, "Saves the document with its pictures as a zip, or mails it.", 0, v => _gui.ShowWebBundleExportWizard(), v => v.CanPrint);
 			ExportAsImage = V("Export Image...", R.copyasimage, "Saves the workspace as a picture file.", 0, v => _gui.ShowImageExportWizard(), v => v.CanPrint);
 			ExportAsTextOutline = A("Export Text Outline...", R.text, "Saves the text outline of the maps to a file.", 0, p => SaveTextOutline(), () => SaveTextOutline != null);
 

@@ -185,8 +185,8 @@ namespace Ixrorio.GUI
             {
                 _homePage = value;
                 // Only the first home page set navigates; setting it later changes where Home goes
-                // but leaves the current page.
-                if (WebBrowser.Url == null)
+                // but leaves the current page. A null one (the designer's) navigates nowhere.
+                if (WebBrowser.Url == null && value != null)
                 {
                     WebBrowser.Url = _homePage;
                 }

@@ -8,8 +8,6 @@ using System.Drawing;
 using Ixrorio.SimpleModel;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.AppAndViews;
-using Ixrorio.Exceptions;
-using Ixrorio.GUI.Controls;
 using Ixrorio.GUI.Forms;
 using Ixrorio.Actions;
 using Ixrorio.Licensing;
@@ -21,7 +19,6 @@ using DesignByContract;
 using PrintDialog=System.Windows.Forms.PrintDialog;
 using ItemContainer=DevComponents.DotNetBar.ItemContainer;
 using Label=System.Windows.Forms.Label;
-using Ixrorio.AppAndViews.View;
 
 namespace Ixrorio.GUI
 {

@@ -4,15 +4,11 @@ using Ixrorio.Actions;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.Fern;
 using Ixrorio.Licensing;
-using Ixrorio.SimpleModel.Compatability;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.SimpleModel;
-using Ixrorio.TemplateConverter;
 using Ixrorio.Views.Fern;
-using Ixrorio.View;
 using Ixrorio.AppAndViews;
 using Ixrorio.App;
-using Ixrorio.ISimpleModel;
 
 namespace Ixrorio.GUI {
 	public partial class FormMainRibbon :

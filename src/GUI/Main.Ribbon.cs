@@ -8,7 +8,6 @@ using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.Views;
 using Ixrorio.Views.Fern;
 using Ixrorio.Views.Text;
-using Ixrorio.DebugViews.Text;
 
 using DesignByContract;
 

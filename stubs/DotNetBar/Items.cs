@@ -85,7 +85,7 @@ namespace DevComponents.DotNetBar
 		/// <summary>Adds the item's rendering (after a separator when it begins a group) to a strip.</summary>
 		internal virtual void RenderInto(ToolStripItemCollection dst, bool menu)
 		{
-			if (BeginGroup) dst.Add(new ToolStripSeparator());
+			if (BeginGroup && dst.Count > 0) dst.Add(new ToolStripSeparator());
 			dst.Add(Render(menu));
 		}
 		internal ToolStripItem Render(bool menu)
@@ -382,6 +382,7 @@ namespace DevComponents.DotNetBar
 			Padding = new Padding(1);
 			Renderer = Flat;
 			BackColor = Color.Empty;
+			Font = DefaultFont;
 		}
 		internal void Fill()
 		{
@@ -393,6 +394,21 @@ namespace DevComponents.DotNetBar
 			if (_live && Parent != null) Parent.PerformLayout();
 		}
 		internal void Fit() { if (AutoSize) Size = GetPreferredSize(Size.Empty); }
+		/// <summary>The items' preferred sizes in a row or a column (Mono's ignores the height of a row's taller items).</summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			bool column = LayoutStyle == ToolStripLayoutStyle.VerticalStackWithOverflow;
+			int along = 0, across = 0;
+			foreach (ToolStripItem i in Items)
+			{
+				if (!i.Available) continue;
+				Size p = (i.AutoSize ? i.GetPreferredSize(Size.Empty) : i.Size) + i.Margin.Size;
+				along += column ? p.Height : p.Width;
+				across = Math.Max(across, column ? p.Width : p.Height);
+			}
+			Size s = (column ? new Size(across, along) : new Size(along, across)) + Padding.Size;
+			return new Size(Math.Max(s.Width, MinimumSize.Width), Math.Max(s.Height, MinimumSize.Height));
+		}
 		protected override void OnHandleCreated(EventArgs e)
 		{
 			base.OnHandleCreated(e);
@@ -423,6 +439,13 @@ namespace DevComponents.DotNetBar
 				_busy = false;
 			}
 			base.OnLayout(e);
+			// Mono leaves a hosted control where an earlier layout put it.
+			foreach (ToolStripItem i in Items)
+			{
+				var h = i as ToolStripControlHost;
+				if (h != null && i.Available)
+					h.Control.Location = new Point(i.Bounds.X + (i.Width - h.Control.Width) / 2, i.Bounds.Y + Math.Max(0, (i.Height - h.Control.Height) / 2));
+			}
 		}
 		/// <summary>A click on an item of a strip inside a popup closes the popup.</summary>
 		protected override void OnItemClicked(ToolStripItemClickedEventArgs e)

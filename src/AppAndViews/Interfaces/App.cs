@@ -28,6 +28,7 @@ namespace Ixrorio.AppAndViews.Interfaces
         void FullScreenToggle();
         void ShowHyperlinkEditor();
         void ShowImageExportWizard();
+        void ShowWebBundleExportWizard();
         void ShowBuildPanel(bool show);
         void ShowTextPanel(bool show);
         /// <summary>True when the licence was activated.</summary>

@@ -109,8 +109,8 @@ namespace Ixrorio.GUI.Forms {
             App.AddAlliedView(tvw);
 
 
-            // This must run after the TextView is attached; it requires the outline browser to
-            // already have a Document to hook, and fails the contract otherwise.
+            // This must run after the TextView is attached; the outline browser's Document, when
+            // it has one, is hooked.
             SetupWebBrowser(TextViewControl.WB_Output);
 
             Actions.UIActionList.SetAction(TextViewControl.B_CopyAll, Actions.TextOutlineCopyAll);
@@ -232,8 +232,9 @@ namespace Ixrorio.GUI.Forms {
         /// </summary>
         protected void SetupWebBrowser(WebBrowser wb) {
             DBC.Require(wb != null);
-            DBC.Require(wb.Document != null);
             wb.PreviewKeyDown += Document_PreviewKeyDown;
+            // A browser without an engine (Mono) has no Document to hook.
+            if (wb.Document == null) return;
             wb.Document.Click += Document_Click;
             wb.Document.MouseDown += Document_MouseDown;
             wb.Document.MouseLeave += Document_MouseLeave;

@@ -1,0 +1,101 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Ixrorio.Actions;
+using Ixrorio.App;
+using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.GUI.Forms;
+using Ixrorio.Licensing;
+
+namespace Ixrorio.GUI
+{
+	/// <summary>
+	/// The program's main window: the ribbon window with its action manager, app, canvas, side
+	/// panels and licence manager, on one document.
+	/// </summary>
+	public class MainForm : FormMainRibbon
+	{
+		/// <summary>The view a window shows unless another registered one is asked for.</summary>
+		public const string MAP_VIEW = "Map";
+		readonly PanelTemplateBase _buildPanel = new TemplatePanel();
+		readonly OutputPanelBase _outputPanel = new OutputPanelBase();
+		IxrorioLicenseManager _licenseManager;
+
+		/// <summary>path: the document to open (null: a new one); viewName: a registered view (null: the map).</summary>
+		public MainForm(IInstanceManager windowManager, string path, string viewName)
+		{
+			Fill(_buildPanel, P_Left);
+			Fill(_outputPanel, P_Right);
+			Init(windowManager, path);
+			CreateView(App.RegistryViewFactories.Get(viewName ?? "") == null ? MAP_VIEW : viewName);
+			ActionManager.OpenAboutBox = () => new About(LicenseManager) { AboutTemplate = ProductLinks.AboutTemplate }.ShowDialog(this);
+			ActionManager.CopyTextOutline = () => Clipboard.SetText(_outputPanel.TextViewControl.View.ToText());
+			ActionManager.SaveTextOutline = SaveTextOutline;
+		}
+
+		static void Fill(Control panel, Control side)
+		{
+			panel.Dock = DockStyle.Fill;
+			side.Controls.Add(panel);
+			panel.BringToFront();
+		}
+
+		protected override ActionManager CreateActionManager() { return new ActionManager(this, (MasterApp)App); }
+
+		protected override MasterApp CreateMasterApp(IInstanceManager windowManager) { return new MasterApp(windowManager, this); }
+
+		protected override Color CanvasColor { get { return Color.White; } }
+
+		protected override PanelTemplateBase BuildPanel { get { return _buildPanel; } }
+
+		protected override OutputPanelBase OutputPanel { get { return _outputPanel; } }
+
+		protected override IxrorioLicenseManager LicenseManager
+		{
+			get
+			{
+				if (_licenseManager == null)
+					_licenseManager = new IxrorioLicenseManager(m => new ActivationDialog(m, ProductLinks.PurchasePage, ProductLinks.PurchasePage, App.InstanceServices.Dialogs));
+				return _licenseManager;
+			}
+		}
+
+		public override void ShowWebBundleExportWizard()
+		{
+			using (WebBundleExportWizard w = new WebBundleExportWizard(App))
+				w.ShowDialog(this);
+		}
+
+		/// <summary>Writes the text outline to a file the user picks: text, or HTML for .html.</summary>
+		void SaveTextOutline()
+		{
+			IFileDialogMgmt d = App.InstanceServices.Dialogs;
+			d.ShowFileSaveAsDialog("", Path.GetFileNameWithoutExtension(App.InstanceServices.Filename), "Text (*.txt)|*.txt|Web page (*.html)|*.html");
+			if (d.LastDialogResult == IxrorioDialogResult.ok)
+				_outputPanel.TextViewControl.View.Export(d.LastPath);
+		}
+	}
+
+	/// <summary>The template panel; its rows of tiles wrap at the panel's width, which Mono's flow panels do not do by themselves.</summary>
+	class TemplatePanel : PanelTemplateBase
+	{
+		public TemplatePanel()
+		{
+			TLP_TemplateTableLayoutPanel.Layout += delegate { Wrap(TLP_TemplateTableLayoutPanel, 0); };
+			SC_TemplateScrollableControl.Resize += delegate { Wrap(TLP_TemplateTableLayoutPanel, 0); };
+		}
+
+		void Wrap(Control c, int left)
+		{
+			foreach (Control k in c.Controls)
+			{
+				Size max = new Size(Math.Max(80, SC_TemplateScrollableControl.ClientSize.Width - left - k.Left - 4), 0);
+				if (!(k is FlowLayoutPanel))
+					Wrap(k, left + k.Left);
+				else if (k.MaximumSize != max)
+					k.MaximumSize = max;
+			}
+		}
+	}
+}
