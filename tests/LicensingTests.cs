@@ -37,20 +37,27 @@ namespace Ixrorio.Tests
         public LicensingTests()
         {
             Settings.Folder = _folder;
+            _server = StartServer(Path.Combine(_folder, "reports"));
+            _manager = new IxrorioLicenseManager(m => _dialogs);
+        }
+
+        /// <summary>Starts the server stand-in (latest version 99.0) on a free port and points the settings at it.</summary>
+        internal static Process StartServer(string reports)
+        {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProductServer.exe");
-            string args = port + " \"" + Path.Combine(_folder, "reports") + "\" 99.0";
+            string args = port + " \"" + reports + "\" 99.0";
             bool mono = Type.GetType("Mono.Runtime") != null;
             ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args);
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
-            _server = Process.Start(start);
-            Assert.Equal("ready", _server.StandardOutput.ReadLine());
+            Process server = Process.Start(start);
+            Assert.Equal("ready", server.StandardOutput.ReadLine());
             Settings.Set(ProductLinks.SERVER_KEY, "http://127.0.0.1:" + port);
-            _manager = new IxrorioLicenseManager(m => _dialogs);
+            return server;
         }
 
         public void Dispose()
