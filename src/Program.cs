@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Ixrorio.App;
@@ -46,7 +47,7 @@ namespace Ixrorio
 				};
 				f.Show();
 			};
-			instances.CreateWindow(a.NonParameters.Count > 0 ? a.NonParameters[0] : null);
+			instances.CreateWindow(a.NonParameters.Count > 0 ? Path.GetFullPath(a.NonParameters[0]) : null);
 			return instances;
 		}
 

@@ -512,11 +512,11 @@ namespace Ixrorio.GUI
         {
             string os = "";
             System.OperatingSystem osInfo = Environment.OSVersion;
-            if (osInfo.Version.Major == 5 && osInfo.Version.Minor >= 1)
+            if (osInfo.Platform == PlatformID.Win32NT && osInfo.Version.Major == 5 && osInfo.Version.Minor >= 1)
             {
                 os += "Windows XP";
             }
-            else if (osInfo.Version.Major == 6)
+            else if (osInfo.Platform == PlatformID.Win32NT && osInfo.Version.Major == 6)
             {
                 os += "Windows Vista";
             }

@@ -77,6 +77,7 @@ namespace DevComponents.DotNetBar
 		internal virtual void SyncTo(ToolStripItem t)
 		{
 			if (!(t is ToolStripControlHost)) t.Text = Text;
+			t.AutoToolTip = false;
 			t.ToolTipText = Super ? null : Tooltip;
 			t.Enabled = Enabled;
 			t.Available = Visible;
