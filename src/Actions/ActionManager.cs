@@ -61,8 +61,8 @@ namespace Ixrorio.Actions
 			NewDocument = A("New", null, "Starts a new, empty document.", C | Keys.N, p => _app.NewDocument());
 			Open = A("Open...", R.folder, "Opens a document.", C | Keys.O, p => _app.InteractiveOpen(null, false));
 			OpenInNewWindow = A("Open in New Window...", R.window, "Opens a document in a new window.", 0, p => _app.InteractiveOpen(null, true));
-			Save = A("Save", R.disk_blue, "Saves the document.", C | Keys.S, p => { EndEdit(); _app.Save(); });
-			SaveAs = A("Save As...", R.diskdrive, "Saves the document under another name.", Keys.F12, p => { EndEdit(); _app.SaveAs(); });
+			Save = A("Save", R.disk_blue, "Saves the document.", C | Keys.S, p => _app.Save());
+			SaveAs = A("Save As...", R.diskdrive, "Saves the document under another name.", Keys.F12, p => _app.SaveAs());
 			Print = V("Print...", R.printer_large, "Prints the workspace or the current map.", C | Keys.P, v => v.Print(), v => v.CanPrint);
 			Close = A("Close", null, "Closes this window.", C | Keys.W, p => _gui.InteractiveExit());
 			Exit = A("Exit", null, "Closes every window.", 0, p => ExitAll());
@@ -276,14 +276,6 @@ namespace Ixrorio.Actions
 		{
 			FernView v = CurrentFernView;
 			return v != null && query(v);
-		}
-
-		/// <summary>Ends the editing of a box, so that its text is in the document.</summary>
-		void EndEdit()
-		{
-			FernView v = CurrentFernView;
-			if (v != null && v.InEditMode)
-				v.ExitEditMode();
 		}
 
 		/// <summary>Closes the windows one after the other, until one stays open (its save was cancelled).</summary>

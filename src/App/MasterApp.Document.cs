@@ -105,8 +105,11 @@ namespace Ixrorio.App
 			return true;
 		}
 
+		/// <summary>Writes the document, with the text of a box still being edited.</summary>
 		void Write(string path)
 		{
+			if (CurrentView != null && CurrentView.InEditMode)
+				CurrentView.ExitEditMode();
 			File.WriteAllText(path, ToScript());
 			_path = path;
 			_instances.UserPreferences.RecentlyUsedFiles.Add(path);
