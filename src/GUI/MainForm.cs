@@ -30,8 +30,16 @@ namespace Ixrorio.GUI
 			Init(windowManager, path);
 			CreateView(App.RegistryViewFactories.Get(viewName ?? "") == null ? MAP_VIEW : viewName);
 			ActionManager.OpenAboutBox = () => new About(LicenseManager) { AboutTemplate = ProductLinks.AboutTemplate }.ShowDialog(this);
-			ActionManager.CopyTextOutline = () => Clipboard.SetText(_outputPanel.TextViewControl.View.ToText());
+			ActionManager.CopyTextOutline = CopyTextOutline;
 			ActionManager.SaveTextOutline = SaveTextOutline;
+		}
+
+		/// <summary>Copies the outline; an empty one (no maps) leaves the clipboard as it is, since it takes no empty text.</summary>
+		void CopyTextOutline()
+		{
+			string text = _outputPanel.TextViewControl.View.ToText();
+			if (text != "")
+				Clipboard.SetText(text);
 		}
 
 		static void Fill(Control panel, Control side)
