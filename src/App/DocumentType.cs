@@ -13,7 +13,7 @@ namespace Ixrorio.App
 		}
 
 		public string ResourceFolderName { get { return Constants.PRODUCT_NAME; } }
-		public string FileExtension { get { return "rtnl"; } }
+		public string FileExtension { get { return Constants.FILE_EXT.Substring(1); } }
 		public ITemplateManager TemplateManager { get; private set; }
 	}
 }

@@ -5,11 +5,6 @@ namespace Ixrorio.Fern
 	/// <summary>A rich text box that takes text dropped onto it at the drop point.</summary>
 	public class DragDropRichTextBox : RichTextBox
 	{
-		public DragDropRichTextBox()
-		{
-			AllowDrop = true;
-		}
-
 		protected override void OnDragEnter(DragEventArgs e)
 		{
 			e.Effect = e.Data.GetDataPresent(DataFormats.Text) ? DragDropEffects.Copy : DragDropEffects.None;

@@ -34,15 +34,13 @@ namespace Ixrorio.GUI
 			base.OnPaint(e);
 			if (!_timer.Enabled)
 				return;
-			int size = Math.Min(Width, Height) - 2;
+			int size = Math.Min(Width, Height) - 2, dot = Math.Max(2, size / 5);
 			for (int i = 0; i < 8; i++)
 			{
 				double angle = i * Math.PI / 4;
-				int dot = Math.Max(2, size / 5);
 				float x = Width / 2f + (float)Math.Cos(angle) * (size - dot) / 2f - dot / 2f;
 				float y = Height / 2f + (float)Math.Sin(angle) * (size - dot) / 2f - dot / 2f;
-				using (Brush b = new SolidBrush(i == _step ? Color.DimGray : Color.LightGray))
-					e.Graphics.FillEllipse(b, x, y, dot, dot);
+				e.Graphics.FillEllipse(i == _step ? Brushes.DimGray : Brushes.LightGray, x, y, dot, dot);
 			}
 		}
 

@@ -80,8 +80,11 @@ namespace Ixrorio.SimpleModel
 					Line(sb, "LockWorkspace", true);
 			}
 			foreach (string key in images)
-				if (ws.GetImage(key) != null)
-					Line(sb, "Image", Q(key), Q(Convert.ToBase64String(ws.GetImage(key))));
+			{
+				byte[] data = ws.GetImage(key);
+				if (data != null)
+					Line(sb, "Image", Q(key), Q(Convert.ToBase64String(data)));
+			}
 			return sb.ToString();
 		}
 

@@ -108,12 +108,15 @@ namespace Ixrorio.SimpleModel
 		/// <summary>The branch becomes a map of its own at position.</summary>
 		public void DetachBranch(INode node, Point position)
 		{
-			using (Commands == null ? null : Commands.Block())
+			using (Block())
 			{
 				SetMapPosition(node, position);
 				MoveBranch(node, null, -1);
 			}
 		}
+
+		/// <summary>A block of the command manager, or none when the workspace has none (while a script loads).</summary>
+		IDisposable Block() { return Commands == null ? null : Commands.Block(); }
 
 		public void DeleteBranch(INode node) { Run(new PlaceCommand(this, node, null, -1, false)); }
 
@@ -134,7 +137,7 @@ namespace Ixrorio.SimpleModel
 			foreach (KeyValuePair<string, byte[]> image in pasted._images)
 				_images[image.Key] = image.Value;
 			INode[] maps = pasted._roots.ToArray();
-			using (Commands == null ? null : Commands.Block())
+			using (Block())
 				foreach (INode map in maps)
 					Run(new PlaceCommand(this, map, parent, index < 0 ? -1 : index++, true));
 			return maps;

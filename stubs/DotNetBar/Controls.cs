@@ -30,15 +30,14 @@ namespace DevComponents.DotNetBar
 		public bool Checked { get { return _checked; } set { _checked = value; Invalidate(); } }
 		public new Image Image { get { return _img; } set { _img = value; Fit(); } }
 		public Size ImageFixedSize { get { return _fixed; } set { _fixed = value; Fit(); } }
-		void Fit() { base.Image = _img == null || _fixed.IsEmpty ? _img : new Bitmap(_img, _fixed); }
+		void Fit() { base.Image = Look.Fit(_img, _fixed); }
 		public eImagePosition ImagePosition
 		{
 			get { return _pos; }
 			set
 			{
 				_pos = value;
-				TextImageRelation = value == eImagePosition.Top ? TextImageRelation.ImageAboveText
-					: value == eImagePosition.Right ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageBeforeText;
+				TextImageRelation = Look.Relation(value);
 			}
 		}
 		public eButtonTextAlignment TextAlignment

@@ -64,7 +64,7 @@ namespace DevComponents.DotNetBar
 		public bool BeginGroup { get { return G(false); } set { S(value); Restructure(true); } }
 		public bool Stretch { get { return G(false); } set { S(value); } }
 		/// <summary>The size the item takes in its strip.</summary>
-		public Size Size { get { return T == null ? Size.Empty : T.AutoSize ? T.GetPreferredSize(Size.Empty) : T.Size; } }
+		public Size Size { get { return T == null ? Size.Empty : ItemStrip.Want(T); } }
 		public SubItemsCollection SubItems { get; private set; }
 
 		public event EventHandler Click;
@@ -194,13 +194,12 @@ namespace DevComponents.DotNetBar
 			{
 				_fitOf = i;
 				_fitTo = ImageFixedSize;
-				_fit = i == null || _fitTo.IsEmpty ? i : new Bitmap(i, _fitTo);
+				_fit = Look.Fit(i, _fitTo);
 			}
 			t.Image = _fit;
 			t.ImageScaling = ToolStripItemImageScaling.None;
 			t.DisplayStyle = ButtonStyle == eButtonStyle.TextOnlyAlways ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
-			t.TextImageRelation = ImagePosition == eImagePosition.Top ? TextImageRelation.ImageAboveText
-				: ImagePosition == eImagePosition.Right ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageBeforeText;
+			t.TextImageRelation = Look.Relation(ImagePosition);
 			t.Alignment = ItemAlignment == eItemAlignment.Far ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
 			if (FontBold && !t.Font.Bold) t.Font = new Font(t.Font, FontStyle.Bold);
 			if (!FixedSize.IsEmpty) { t.AutoSize = false; t.Size = FixedSize; }
@@ -395,6 +394,8 @@ namespace DevComponents.DotNetBar
 			if (_live && Parent != null) Parent.PerformLayout();
 		}
 		internal void Fit() { if (AutoSize) Size = GetPreferredSize(Size.Empty); }
+		/// <summary>The size an item asks for: its preferred size when it sizes itself.</summary>
+		internal static Size Want(ToolStripItem i) { return i.AutoSize ? i.GetPreferredSize(Size.Empty) : i.Size; }
 		/// <summary>The items' preferred sizes in a row or a column (Mono's ignores the height of a row's taller items).</summary>
 		public override Size GetPreferredSize(Size proposedSize)
 		{
@@ -403,7 +404,7 @@ namespace DevComponents.DotNetBar
 			foreach (ToolStripItem i in Items)
 			{
 				if (!i.Available) continue;
-				Size p = (i.AutoSize ? i.GetPreferredSize(Size.Empty) : i.Size) + i.Margin.Size;
+				Size p = Want(i) + i.Margin.Size;
 				along += column ? p.Height : p.Width;
 				across = Math.Max(across, column ? p.Width : p.Height);
 			}
@@ -433,7 +434,7 @@ namespace DevComponents.DotNetBar
 						if (!i.Available) continue;
 						var b = i.Tag as BaseItem;
 						if (b != null && b.Stretch) st.Add(i);
-						else w -= (i.AutoSize ? i.GetPreferredSize(Size.Empty).Width : i.Width) + i.Margin.Horizontal;
+						else w -= Want(i).Width + i.Margin.Horizontal;
 					}
 					foreach (ToolStripItem i in st) { i.AutoSize = false; i.Width = Math.Max(0, w / st.Count - i.Margin.Horizontal); }
 				}

@@ -215,6 +215,18 @@ namespace DevComponents.DotNetBar
 		internal static Color Part(eColorSchemePart p) { return p == eColorSchemePart.None ? Color.Empty : Color.FromArgb(255, Color.FromArgb(P[(int)p])); }
 	}
 
+	/// <summary>How buttons and items show their image.</summary>
+	static class Look
+	{
+		internal static TextImageRelation Relation(eImagePosition p)
+		{
+			return p == eImagePosition.Top ? TextImageRelation.ImageAboveText : p == eImagePosition.Right ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageBeforeText;
+		}
+
+		/// <summary>The image at the fixed size (an empty size keeps it as it is).</summary>
+		internal static Image Fit(Image i, Size s) { return i == null || s.IsEmpty ? i : new Bitmap(i, s); }
+	}
+
 	/// <summary>A style whose settings are kept; Class names a predefined look.</summary>
 	public class ElementStyle
 	{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using Ixrorio.Fern;
 using Ixrorio.SimpleModel;
@@ -55,19 +56,19 @@ namespace Ixrorio.Views.Fern
 		/// of its tree), children below their parent and centred under it, following each map's
 		/// MapLayout and each box's ChildrenDisplay and Minimized.
 		/// </summary>
+		/// <summary>The first box of a map whose layout is not Normal (the one that sets the map's layout), or null.</summary>
+		internal static Node LayoutFocus(INode map)
+		{
+			return map.DepthFirstOrdered(true).Cast<Node>().FirstOrDefault(n => n.Layout != MapLayout.Normal);
+		}
+
 		internal static List<ControllerNode> LayOut(Workspace ws, Canvas canvas)
 		{
 			List<ControllerNode> maps = new List<ControllerNode>();
 			for (int i = 0; i < ws.Roots.Count; i++)
 			{
 				Node root = (Node)ws.Roots[i];
-				Node focus = null;
-				foreach (Node n in root.DepthFirstOrdered(true))
-					if (n.Layout != MapLayout.Normal)
-					{
-						focus = n;
-						break;
-					}
+				Node focus = LayoutFocus(root);
 				MapLayout mode = focus == null ? MapLayout.Normal : focus.Layout;
 				INode top = root;
 				if (mode == MapLayout.ShowChildren || mode == MapLayout.ShowDescendants || (mode == MapLayout.ShowParent && focus.Parent == null))

@@ -128,10 +128,7 @@ namespace Ixrorio.Views.Fern
 		{
 			get
 			{
-				INode n = SelectedAbstraction ?? Workspace.Roots.FirstOrDefault();
-				while (n != null && n.Parent != null)
-					n = n.Parent;
-				return n;
+				return MapOf(SelectedAbstraction ?? Workspace.Roots.FirstOrDefault());
 			}
 		}
 
@@ -177,14 +174,15 @@ namespace Ixrorio.Views.Fern
 					if (change)
 						Workspace.SetText(node, text);
 					if (AutoTrim)
-						Trim(CurrentMapOf(node));
+						Trim(MapOf(node));
 				}
 			Control.Invalidate();
 		}
 
-		static INode CurrentMapOf(INode n)
+		/// <summary>The map (root) a box is in; null for null.</summary>
+		static INode MapOf(INode n)
 		{
-			while (n.Parent != null)
+			while (n != null && n.Parent != null)
 				n = n.Parent;
 			return n;
 		}
@@ -370,7 +368,7 @@ namespace Ixrorio.Views.Fern
 				PasteUnder(Sel.Parent, Sel.Parent.Children.IndexOf(Sel) + 1, null);
 			else
 			{
-				RectangleF b = _maps[Workspace.Roots.IndexOf(Sel)].TreeBounds;
+				RectangleF b = MapBounds(Sel);
 				PasteUnder(null, -1, new PointF(b.Left, b.Bottom + MARGIN));
 			}
 		}
@@ -538,7 +536,7 @@ namespace Ixrorio.Views.Fern
 			get
 			{
 				INode map = CurrentMap;
-				Node focus = map == null ? null : map.DepthFirstOrdered(true).Cast<Node>().FirstOrDefault(n => n.Layout != MapLayout.Normal);
+				Node focus = map == null ? null : ControllerNode.LayoutFocus(map);
 				return focus == null ? MapLayout.Normal : focus.Layout;
 			}
 		}
@@ -595,7 +593,7 @@ namespace Ixrorio.Views.Fern
 		public void ZoomToFitMap()
 		{
 			if (CurrentMap != null)
-				Fit(_maps[Workspace.Roots.IndexOf(CurrentMap)].TreeBounds);
+				Fit(MapBounds(CurrentMap));
 		}
 
 		void Fit(RectangleF b)

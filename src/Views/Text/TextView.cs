@@ -134,10 +134,7 @@ namespace Ixrorio.Views.Text
 		{
 			string s = UseNumbers && l.Number != null ? l.Number + " " : "";
 			if (ShowLabels)
-			{
-				string kind = Regex.Replace(l.Node.Flavor.AsEnum.ToString(), "(?<=[a-z])(?=[A-Z])", " ");
-				s += kind.Substring(0, 1) + kind.Substring(1).ToLowerInvariant() + ": ";
-			}
+				s += Canvas.Label(l.Node.Flavor.AsEnum) + ": ";
 			return s;
 		}
 	}
