@@ -26,7 +26,7 @@ namespace Ixrorio.Tests
 		{
 			Settings.Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			_app = new MasterApp(new InstanceManager(_dialogs), _gui);
-			_app.CloseAndOpenAsUntitled(Path.Combine(Constants.DIR_STARTUP, "Examples", "example.rtnl"));
+			_app.CloseAndOpenAsUntitled(Fixture.Example);
 			ViewControl v = new FactoryFernView(_app, null, null, Color.White).CreateView();
 			v.Control.Size = new Size(800, 600);
 			_view = (FernView)v.View;

@@ -31,7 +31,7 @@ namespace Ixrorio.Tests
 		{
 			Directory.CreateDirectory(_dir);
 			Settings.Folder = _dir;
-			_app = Open(Path.Combine(Constants.DIR_STARTUP, "Examples", "example.rtnl"));
+			_app = Open(Fixture.Example);
 			FernView view = (FernView)new FactoryFernView(_app, null, null, Color.White).CreateView().View;
 			_app.CurrentView = view;
 			view.Select(_app.GetRoots()[0].Children[1]);
@@ -47,12 +47,7 @@ namespace Ixrorio.Tests
 			view.ChooseBackgroundImage();
 		}
 
-		MasterApp Open(string path)
-		{
-			MasterApp app = new MasterApp(new InstanceManager(_dialogs), new FakeGui());
-			app.LoadFromPath(path);
-			return app;
-		}
+		MasterApp Open(string path) { return Fixture.Open(_dialogs, path); }
 
 		string Export()
 		{

@@ -27,7 +27,7 @@ namespace Ixrorio.Tests
 		{
 			Settings.Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			_app = new MasterApp(new InstanceManager(new ScriptedDialogs()), new FakeGui());
-			_app.LoadFromPath(Path.Combine(Constants.DIR_STARTUP, "Examples", "example.rtnl"));
+			_app.LoadFromPath(Fixture.Example);
 			ViewControl v = new FactoryFernView(_app, null, t => { _menu = t; return null; }, Color.White).CreateView();
 			_view = (FernView)v.View;
 			v.Control.Size = new Size(800, 600);

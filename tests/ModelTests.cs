@@ -13,6 +13,19 @@ using Xunit;
 
 namespace Ixrorio.Tests
 {
+	/// <summary>What several test classes start from: the example document, opened in an app of its own.</summary>
+	static class Fixture
+	{
+		internal static readonly string Example = Path.Combine(Constants.DIR_STARTUP, "Examples", "example.rtnl");
+
+		internal static MasterApp Open(IFileDialogMgmt dialogs, string path)
+		{
+			MasterApp app = new MasterApp(new InstanceManager(dialogs), new FakeGui());
+			app.LoadFromPath(path);
+			return app;
+		}
+	}
+
 	class FakeGui : IGui
 	{
 		public string Scratchpad = "", Browsed;

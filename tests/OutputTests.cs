@@ -26,19 +26,14 @@ namespace Ixrorio.Tests
 		{
 			Directory.CreateDirectory(_dir);
 			Settings.Folder = _dir;
-			_app = Open(Path.Combine(Constants.DIR_STARTUP, "Examples", "example.rtnl"));
+			_app = Open(Fixture.Example);
 			_view = View(_app);
 		}
 
 		public bool ShowPrintDialog(PrintDocument document) { return true; }
 		public bool ShowPageSetupDialog(PrintDocument document) { return true; }
 
-		MasterApp Open(string path)
-		{
-			MasterApp app = new MasterApp(new InstanceManager(_dialogs), new FakeGui());
-			app.LoadFromPath(path);
-			return app;
-		}
+		MasterApp Open(string path) { return Fixture.Open(_dialogs, path); }
 
 		FernView View(MasterApp app) { return (FernView)new FactoryFernView(app, this, null, Color.White).CreateView().View; }
 

@@ -31,7 +31,7 @@ namespace Ixrorio.Tests
 			Directory.CreateDirectory(_dir);
 			Settings.Folder = Path.GetFullPath(_dir);
 			_path = Path.Combine(_dir, "map.rtnl");
-			File.Copy(Path.Combine(Constants.DIR_STARTUP, "Examples", "example.rtnl"), _path);
+			File.Copy(Fixture.Example, _path);
 			_user.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) Answer(f); };
 			_user.Start();
 		}
