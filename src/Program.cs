@@ -23,8 +23,9 @@ namespace Ixrorio
 			AppDomain.CurrentDomain.UnhandledException += (s, e) => ShowCrashReport(e.ExceptionObject as Exception);
 			SplashScreen.ShowForm();
 			ApplicationContext context = new ApplicationContext();
-			Start(args, context.ExitThread);
-			Application.Run(context);
+			// A start whose window closed itself (a refused licence) has called ExitThread before the loop: no loop then.
+			if (Start(args, context.ExitThread).GetOpenInstances().Length > 0)
+				Application.Run(context);
 		}
 
 		/// <summary>
@@ -47,7 +48,8 @@ namespace Ixrorio
 				};
 				f.Show();
 			};
-			instances.CreateWindow(a.NonParameters.Count > 0 ? Path.GetFullPath(a.NonParameters[0]) : null);
+			string document = a.NonParameters.Cast<string>().FirstOrDefault(p => p.Trim() != "");
+			instances.CreateWindow(document != null ? Path.GetFullPath(document) : null);
 			return instances;
 		}
 

@@ -105,15 +105,21 @@ namespace Ixrorio.Tests
             Assert.Equal(_manager.Messages.LicenseNotConfirmed, _dialogs.Error);
             Assert.Equal("Tester", _dialogs.Reverted.UserName);
             Assert.Equal(-1, _dialogs.TrialDays);
+            // A server that answers nothing (a folder) confirms nothing either.
+            Settings.Set(ProductLinks.SERVER_KEY, new Uri(_folder).AbsoluteUri);
+            Assert.False(_manager.Validate());
         }
 
         [Fact]
-        public void ClockSetBackGivesNoDaysBack()
+        public void ClockSetBackGivesNoDaysBackNorAFirstRunAhead()
         {
             WriteStamp(10, -5);
             IxrorioLicense.UpdateLastRunStamp();
             Assert.True(_manager.Validate());
             Assert.Equal(IxrorioLicenseManager.TRIAL_DAYS - 15, _dialogs.TrialDays);
+            WriteStamp(-1000, 0);
+            Assert.True(_manager.Validate());
+            Assert.Equal(IxrorioLicenseManager.TRIAL_DAYS, _dialogs.TrialDays);
         }
 
         [Fact]

@@ -9,6 +9,7 @@ using Ixrorio.AppAndViews;
 using Ixrorio.Dialogs;
 using Ixrorio.GUI;
 using Ixrorio.GUI.Forms;
+using Ixrorio.Licensing;
 using Ixrorio.Views.Fern;
 using Xunit;
 
@@ -68,7 +69,8 @@ namespace Ixrorio.Tests
 
 		MainForm Start()
 		{
-			Program.Start(new[] { _path }, () => _closed = true);
+			// "": the blank line of an @file ending in a newline, which is no document.
+			Program.Start(new[] { "", _path }, () => _closed = true);
 			return Application.OpenForms.OfType<MainForm>().Single();
 		}
 
@@ -133,6 +135,14 @@ namespace Ixrorio.Tests
 			w.App.LoadFromPath(_path);
 			Assert.Equal("Ask about the budget", w.GetScratchpadText());
 			Assert.Equal(2, v.Maps.Count);
+		}
+
+		[Fact]
+		public void ARefusedStartLeavesNoWindowAndEnds()
+		{
+			File.WriteAllText(Path.Combine(Settings.Folder, IxrorioLicense.STAMP_FILE), "0 0");
+			Assert.Empty(Program.Start(new[] { _path }, () => _closed = true).GetOpenInstances());
+			Assert.True(_closed);
 		}
 
 		[Fact]

@@ -74,7 +74,7 @@ namespace Ixrorio.Licensing
 
 		/// <summary>
 		/// Reads the stamp (none: a new install, first run now; unreadable: run out long ago) and writes
-		/// it back with the last run brought up to now.
+		/// it back with the last run brought up to now and the first run no later than the last.
 		/// </summary>
 		static void Stamp(out DateTime first, out DateTime last)
 		{
@@ -86,10 +86,10 @@ namespace Ixrorio.Licensing
 				if (ticks.Length != 2 || !long.TryParse(ticks[0], out firstTicks) || !long.TryParse(ticks[1], out lastTicks))
 					firstTicks = lastTicks = 0;
 			}
-			first = new DateTime(firstTicks, DateTimeKind.Utc);
 			last = new DateTime(Math.Max(lastTicks, DateTime.UtcNow.Ticks), DateTimeKind.Utc);
+			first = new DateTime(Math.Min(firstTicks, last.Ticks), DateTimeKind.Utc);
 			Directory.CreateDirectory(Settings.Folder);
-			File.WriteAllText(path, firstTicks + " " + last.Ticks);
+			File.WriteAllText(path, first.Ticks + " " + last.Ticks);
 		}
 	}
 }

@@ -127,8 +127,7 @@ namespace Ixrorio.Licensing
 		{
 			try
 			{
-				ProductLinks.Call("confirm", licence.ToXml(), Services.ProxySettings.GetProxy());
-				return true;
+				return ProductLinks.Call("confirm", licence.ToXml(), Services.ProxySettings.GetProxy()) == "confirmed";
 			}
 			catch (WebException)
 			{

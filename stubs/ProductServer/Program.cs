@@ -1,5 +1,6 @@
 // Stands in for the vendor's web services that the program calls: licence activation and
 // confirmation (always refused), error reports (each stored in a file) and the latest version.
+// A real server confirms a licence (POST confirm, the licence's XML) by the answer "confirmed"; any other refuses.
 using System;
 using System.IO;
 using System.Net;

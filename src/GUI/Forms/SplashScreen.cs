@@ -24,7 +24,7 @@ namespace Ixrorio.GUI.Forms
 			label.Text = Constants.TITLE_LONG + "\n" + Constants.ProductVersion;
 			_form.Controls.Add(label);
 			_form.Show();
-			_form.Refresh();
+			Application.DoEvents(); // paints it now: no message loop runs before the main window closes it
 		}
 
 		public static void CloseForm()
