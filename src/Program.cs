@@ -58,7 +58,11 @@ namespace Ixrorio
 			if (form == null && _instances != null)
 				form = _instances.GetOpenInstances().Select(i => i.Gui).OfType<FormMainRibbon>().FirstOrDefault();
 			using (FormDiagnostics report = new FormDiagnostics(form, e))
+			{
+				// Its buttons end it by hiding it: Mono enables the windows ShowDialog disabled only for a dialog closed with a result.
+				report.FormClosing += delegate { if (report.DialogResult == DialogResult.None) report.DialogResult = DialogResult.Cancel; };
 				report.ShowDialog(form);
+			}
 		}
 	}
 }

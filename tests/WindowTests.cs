@@ -25,6 +25,7 @@ namespace Ixrorio.Tests
 		readonly Timer _user = new Timer { Interval = 50 };
 		int _trials;
 		bool _closed;
+		string _reportButton = "B_Yes";
 
 		public WindowTests()
 		{
@@ -33,6 +34,8 @@ namespace Ixrorio.Tests
 			_path = Path.Combine(_dir, "map.rtnl");
 			File.Copy(Fixture.Example, _path);
 			_user.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) Answer(f); };
+			// A fresh program: its first crash report is shown (a second one ends the program).
+			typeof(FormDiagnostics).GetField("_firstTime", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
 			_user.Start();
 		}
 
@@ -46,7 +49,7 @@ namespace Ixrorio.Tests
 			Directory.Delete(_dir, true);
 		}
 
-		/// <summary>Continues the trial, sends a crash report with the document, closes a message.</summary>
+		/// <summary>Continues the trial, sends a crash report with the document (or the button _reportButton names), closes a message.</summary>
 		void Answer(Form f)
 		{
 			if (!f.Modal || !f.Visible)
@@ -60,7 +63,7 @@ namespace Ixrorio.Tests
 			{
 				((CheckBox)f.Controls.Find("cb_SendFileContents", true)[0]).Checked = true;
 				// Posted: the messages it shows are answered by the next ticks.
-				f.BeginInvoke((Action)((Button)f.Controls.Find("B_Yes", true)[0]).PerformClick);
+				f.BeginInvoke((Action)((Button)f.Controls.Find(_reportButton, true)[0]).PerformClick);
 			}
 			else
 				f.Close();
@@ -152,20 +155,32 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void AnUnhandledExceptionGivesACrashReportThatReachesTheServer()
+		public void AnActionThatThrowsGivesACrashReportNamingItThatReachesTheServerAndLeavesTheWindowUsable()
 		{
 			string reports = Path.Combine(Settings.Folder, "reports");
 			using (Process server = LicensingTests.StartServer(reports))
 			{
 				MainForm w = Start();
 				Click(w, "BI_ShowPanelRight");
-				Program.ShowCrashReport(new InvalidOperationException("boom"));
+				File.Delete(_path);
+				Directory.CreateDirectory(_path);
+				Program.ShowCrashReport(Record.Exception(() => Click(w, "BI_Save")));
 				server.Kill();
+				Assert.True(w.Enabled);
 			}
 			string report = File.ReadAllText(Directory.GetFiles(reports).Single());
-			Assert.Contains("boom", report);
-			Assert.Contains("DisplayPanelRightToggle", report);
+			Assert.Contains("map.rtnl' is denied", report);
+			Assert.Contains("Last action: Save", report);
 			Assert.Contains("NewMap(8, Note, Note, \"Notes for the council meeting\"", report);
+		}
+
+		[Fact]
+		public void ACrashReportNotSentAlsoLeavesTheWindowUsable()
+		{
+			MainForm w = Start();
+			_reportButton = "B_No";
+			Program.ShowCrashReport(new InvalidOperationException("boom"));
+			Assert.True(w.Enabled);
 		}
 	}
 }

@@ -39,6 +39,8 @@ namespace Ixrorio.Actions
 
 		/// <summary>Update was called: the bound controls refresh.</summary>
 		public event EventHandler Updated;
+		/// <summary>The action is about to run.</summary>
+		public event EventHandler Executing;
 		/// <summary>The action has run.</summary>
 		public event EventHandler Executed;
 
@@ -49,6 +51,8 @@ namespace Ixrorio.Actions
 		{
 			if (!Enabled)
 				return;
+			if (Executing != null)
+				Executing(this, EventArgs.Empty);
 			_run(parameter);
 			if (Executed != null)
 				Executed(this, EventArgs.Empty);

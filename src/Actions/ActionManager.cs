@@ -186,9 +186,9 @@ namespace Ixrorio.Actions
 			{
 				Action a = (Action)f.GetValue(this);
 				a.ActionName = f.Name;
+				a.Executing += delegate { LastAction = a; };
 				a.Executed += delegate
 				{
-					LastAction = a;
 					RefreshAll();
 				};
 				_all.Add(a);
@@ -201,7 +201,7 @@ namespace Ixrorio.Actions
 		public UIActionList UIActionList { get; private set; }
 		/// <summary>The scratchpad's first text, which ResetScratchpadText puts back and a document does not save.</summary>
 		public string DefaultScratchpadText { get; set; }
-		/// <summary>The action run last (for error reports); null before the first.</summary>
+		/// <summary>The action run last, or running (for error reports); null before the first.</summary>
 		public Action LastAction { get; private set; }
 		/// <summary>The current view when it is a map view, else null.</summary>
 		public FernView CurrentFernView { get { return _app.CurrentView as FernView; } }

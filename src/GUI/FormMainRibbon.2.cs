@@ -550,6 +550,8 @@ namespace Ixrorio.GUI
         public void ShowImageExportWizard()
         {
             ImageWizard wizro = new ImageWizard(App);
+            // It ends by hiding itself, after which Mono enables the windows ShowDialog disabled only for a dialog closed with a result.
+            wizro.FormClosing += delegate { if (wizro.DialogResult == DialogResult.None) wizro.DialogResult = DialogResult.Cancel; };
             wizro.ShowDialog();
         }
 

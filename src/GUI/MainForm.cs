@@ -72,7 +72,11 @@ namespace Ixrorio.GUI
 		public override void ShowWebBundleExportWizard()
 		{
 			using (WebBundleExportWizard w = new WebBundleExportWizard(App))
+			{
 				w.ShowDialog(this);
+				if (w.Message != null)
+					DevComponents.DotNetBar.MessageBoxEx.Show(this, w.Message, w.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
 		}
 
 		/// <summary>Writes the text outline to a file the user picks: text, or HTML for .html.</summary>

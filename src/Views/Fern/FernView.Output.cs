@@ -62,7 +62,14 @@ namespace Ixrorio.Views.Fern
 			if (!CanPrint || !PrintDialogs.ShowPrintDialog(PrintDocument))
 				return;
 			PrintDocument.DocumentName = Path.GetFileName(App.Filename);
-			PrintDocument.Print();
+			try
+			{
+				PrintDocument.Print();
+			}
+			// A print to file whose file dialog is cancelled: .NET throws ERROR_CANCELLED, Mono an Exception of that text.
+			catch (Exception e) when ((e as System.ComponentModel.Win32Exception)?.NativeErrorCode == 1223 || e.Message == "The operation was canceled by the user")
+			{
+			}
 		}
 
 		public void PrintPageSetup()
