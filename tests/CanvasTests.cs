@@ -119,6 +119,13 @@ namespace Ixrorio.Tests
 			_view.LayoutShowChildren();
 			Assert.Equal(new[] { "Watering them costs money", "Native species need little water" }, Shown(0));
 			Assert.Contains("SetLayout(4, ShowChildren)", _app.ToScript());
+			_view.LayoutShowFamily();
+			Assert.Equal(new[] { "Trees cool the streets in summer", "City temperature measurements", "Watering them costs money", "Native species need little water" }, Shown(0));
+			Assert.Contains("SetLayout(4, ShowFamily)", _app.ToScript());
+			_view.Select(Root.Children[0]);
+			_view.LayoutShowParentAndChildren();
+			Assert.Equal(new[] { "We should plant more trees in the city", "Trees cool the streets in summer", "City temperature measurements", "Watering them costs money" }, Shown(0));
+			Assert.Contains("SetLayout(2, ShowParentAndChildren)", _app.ToScript());
 			_view.LayoutNormal();
 			Assert.Equal(7, Shown(0).Length);
 		}

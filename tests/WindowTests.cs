@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +10,8 @@ using Ixrorio.AppAndViews;
 using Ixrorio.Dialogs;
 using Ixrorio.GUI;
 using Ixrorio.GUI.Forms;
+using Ixrorio.SimpleModel;
+using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;
 
@@ -133,6 +136,30 @@ namespace Ixrorio.Tests
 			w.App.LoadFromPath(_path);
 			Assert.Equal("Ask about the budget", w.GetScratchpadText());
 			Assert.Equal(2, v.Maps.Count);
+		}
+
+		[Fact]
+		public void CanvasMenuNewMakesAMapWhereClickedAndTheChangeBoxButtonChangesItsKind()
+		{
+			MainForm w = Start();
+			FernView v = (FernView)w.App.CurrentView;
+			Point p = new Point(5, v.Control.Height - 5);
+			PointF at = v.Canvas.Transform.ToWorld(p);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(v.Control, new object[] { new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0) });
+			Field<ToolStripMenuItem>(w, "TSMI_CanvasCreateReason").PerformClick();
+			INode map = v.Maps[2].Abstraction;
+			Assert.Equal(NodeFlavor.Reason, map.Flavor.AsEnum);
+			v.ExitEditMode();
+			Click(w, "BI_morecobjection");
+			Click(w, "BI_Save");
+			Assert.Contains(string.Format("NewMap(10, Argument, CompoundObjection, \"\", {0}, {1})", Math.Round(at.X), Math.Round(at.Y)), File.ReadAllText(_path));
+			Click(w, "BI_Undo");
+			Assert.Equal(NodeFlavor.Reason, map.Flavor.AsEnum);
+
+			Field<ToolStripMenuItem>(w, "TSMI_ShowFamily").PerformClick();
+			Assert.Equal(MapLayout.ShowFamily, v.CurrentLayout);
+			v.ToggleWorkspaceLock();
+			Assert.False(Field<ToolStripMenuItem>(w, "TSMI_CanvasCreateReason").Enabled);
 		}
 
 		[Fact]

@@ -35,14 +35,14 @@ namespace Ixrorio.Actions
 		public readonly Action NewDocument, Open, OpenInNewWindow, Save, SaveAs, Print, Close, Exit,
 			Undo, Redo, Cut, CutSelection, Copy, CopySelection, Paste, PasteBelow, Delete, DeleteSelection, DeleteAll, Detach,
 			TrimCurrentMap, AutoTrim, ShowHyperlinkEditor, CheckSpelling, LockHeading, ChangeBoxTo, SetTint, ToggleWorkspaceLock,
-			InsertImage, SetImageToThumbnail, SetImageToBoxWidth, ClearNodeImage, CreateNote, AddNote,
+			InsertImage, SetImageToThumbnail, SetImageToBoxWidth, ClearNodeImage, CreateNote, NewMap, AddNote,
 			CopyAsImage, CopyWorkspaceAsImage, CopyMapAsImage, CopyBranchAsImage, CopyBoxAsImage,
 			CopyWorkspaceAsBitmap, CopyMapAsBitmap, CopyBranchAsBitmap, CopyBoxAsBitmap,
 			ZoomToFitWorkspace, ZoomToFitMap, ZoomToFitPage, ZoomStepIn, ZoomStepOut,
 			PanUpWithSelection, PanDownWithSelection, PanLeftWithSelection, PanRightWithSelection, NextMap, FullScreenToggle, Find,
 			SetMapOverviewOn, SetMapOverviewOff, SetMapOverviewAuto, ShowHideLockedHeadings, ShowMapReferences, ResetUserPreferences,
 			HideChildren, ShowChildren, FoldChildren, ShowNextLevel, ShowNextTwoLevel, ShowNextThreeLevel, ShowAll, Minimize,
-			LayoutNormal, LayoutShowParent, LayoutShowChildren, LayoutShowAncestors, LayoutShowDescendants, LayoutCompact,
+			LayoutNormal, LayoutShowParent, LayoutShowChildren, LayoutShowAncestors, LayoutShowDescendants, LayoutShowParentAndChildren, LayoutShowFamily, LayoutCompact,
 			DisplayTemplatePanelToggle, DisplayPanelRightToggle,
 			ChooseBackgroundImage, SetBackgroundImage, ClearBackgroundImage, SetBackgroundImageVisibility,
 			PrintPageSetup, PrintPagePreviewToggle, PrintPortrait, PrintLandscape, PrintRangeWorkspace, PrintRangeMap, PrintSetZoom, PrintMultiPageGuides,
@@ -93,6 +93,7 @@ namespace Ixrorio.Actions
 			SetImageToBoxWidth = V("Box Width", null, "Shows the box's image as wide as the box.", 0, v => v.SetImageToBoxWidth(), v => v.CanChangeImage, v => v.CanChangeImage && v.SelectedImageDisplay == ImageDisplay.BoxWidth);
 			ClearNodeImage = V("Remove Image", null, "Removes the selected box's image.", 0, v => v.ClearNodeImage(), v => v.CanChangeImage);
 			CreateNote = V("Note", null, "Adds a note map.", 0, v => v.CreateNote(), v => v.CanNewMap);
+			NewMap = A("New Map", null, "Adds a map whose top box is of that kind.", 0, p => CurrentFernView.NewMap((NodeFlavor)p), () => Has(v => v.CanNewMap));
 			AddNote = V("Add Note", null, "Adds a note to the selected box.", 0, v => v.AddNote(), v => v.CanAddNote);
 
 			// Pictures
@@ -140,6 +141,8 @@ namespace Ixrorio.Actions
 			LayoutShowChildren = L("Children", null, "Shows only the selected box and its children.", MapLayout.ShowChildren, v => v.LayoutShowChildren());
 			LayoutShowAncestors = L("Ancestors", null, "Shows only the selected box and the boxes above it.", MapLayout.ShowAncestors, v => v.LayoutShowAncestors());
 			LayoutShowDescendants = L("Descendants", null, "Shows only the selected branch.", MapLayout.ShowDescendants, v => v.LayoutShowDescendants());
+			LayoutShowParentAndChildren = L("Parent and Children", null, "Shows only the selected box, its parent and its children.", MapLayout.ShowParentAndChildren, v => v.LayoutShowParentAndChildren());
+			LayoutShowFamily = L("Family", null, "Shows only the selected box's parent, the box and its siblings, and its children.", MapLayout.ShowFamily, v => v.LayoutShowFamily());
 			LayoutCompact = L("Compact", R.show_compress_icon, "Shows the map with narrower boxes and gaps.", MapLayout.Compact, v => v.LayoutCompact());
 
 			// Panels: each toggle is checked while its panel shows.

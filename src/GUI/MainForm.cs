@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using Ixrorio.Actions;
 using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
@@ -20,6 +22,7 @@ namespace Ixrorio.GUI
 		public const string MAP_VIEW = "Map";
 		readonly PanelTemplateBase _buildPanel = new TemplatePanel();
 		readonly OutputPanelBase _outputPanel = new OutputPanelBase();
+		readonly ButtonItem _changeBox = new ButtonItem("BI_ChangeBox", "Change Box") { Image = Properties.Resources.roundedRectangle, ImagePosition = eImagePosition.Top, AutoExpandOnClick = true };
 		IxrorioLicenseManager _licenseManager;
 
 		/// <summary>path: the document to open (null: a new one); viewName: a registered view (null: the map).</summary>
@@ -28,6 +31,8 @@ namespace Ixrorio.GUI
 			Fill(_buildPanel, P_Left);
 			Fill(_outputPanel, P_Right);
 			Init(windowManager, path);
+			InitNewMapAndLayoutMenus();
+			AddChangeBoxButtons();
 			CreateView(App.RegistryViewFactories.Get(viewName ?? "") == null ? MAP_VIEW : viewName);
 			ActionManager.OpenAboutBox = () => new About(LicenseManager) { AboutTemplate = ProductLinks.AboutTemplate }.ShowDialog(this);
 			ActionManager.CopyTextOutline = CopyTextOutline;
@@ -42,6 +47,21 @@ namespace Ixrorio.GUI
 				Clipboard.SetText(text);
 		}
 
+		/// <summary>Fills the change-box popup with one button per box template of the build panel, six a row, and puts it on the Home tab.</summary>
+		void AddChangeBoxButtons()
+		{
+			ITemplateManager m = ((MasterApp)App).TemplateMgr;
+			ItemContainer ic = null;
+			int i = 0;
+			foreach (ITemplateGroup g in m.Groups.OfType<ITemplateGroup>())
+			{
+				m.LoadGroup(g.Name);
+				foreach (ITemplate t in g.Templates.OfType<ITemplate>().Where(t => t.Script == null))
+					AddChangeBoxButton(ic = UpdateItemContainer(ic, i++), t, g.Name, t.Name, false);
+			}
+			RB_Oops.Items.Add(_changeBox);
+		}
+
 		static void Fill(Control panel, Control side)
 		{
 			panel.Dock = DockStyle.Fill;
@@ -54,6 +74,8 @@ namespace Ixrorio.GUI
 		protected override MasterApp CreateMasterApp(IInstanceManager windowManager) { return new MasterApp(windowManager, this); }
 
 		protected override Color CanvasColor { get { return Color.White; } }
+
+		protected override ButtonItem ChangeBoxButton { get { return _changeBox; } }
 
 		protected override PanelTemplateBase BuildPanel { get { return _buildPanel; } }
 

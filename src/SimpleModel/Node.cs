@@ -10,9 +10,10 @@ namespace Ixrorio.SimpleModel
 
 	/// <summary>
 	/// How a map is laid out around the box that carries it (one box of a map at most): all of the
-	/// map, closer together, or only the box with its parent, children, ancestors or descendants.
+	/// map, closer together, or only the box with its parent, children, ancestors or descendants,
+	/// with its parent and children, or with its family (parent, siblings and children).
 	/// </summary>
-	public enum MapLayout { Normal, Compact, ShowParent, ShowChildren, ShowAncestors, ShowDescendants }
+	public enum MapLayout { Normal, Compact, ShowParent, ShowChildren, ShowAncestors, ShowDescendants, ShowParentAndChildren, ShowFamily }
 
 	/// <summary>How big a box shows its image: a thumbnail (at most Canvas.IMAGE_MAX_H high), or as wide as the box.</summary>
 	public enum ImageDisplay { Thumbnail, BoxWidth }

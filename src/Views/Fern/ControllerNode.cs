@@ -71,10 +71,10 @@ namespace Ixrorio.Views.Fern
 				Node focus = LayoutFocus(root);
 				MapLayout mode = focus == null ? MapLayout.Normal : focus.Layout;
 				INode top = root;
-				if (mode == MapLayout.ShowChildren || mode == MapLayout.ShowDescendants || (mode == MapLayout.ShowParent && focus.Parent == null))
+				if (mode == MapLayout.ShowChildren || mode == MapLayout.ShowDescendants)
 					top = focus;
-				else if (mode == MapLayout.ShowParent)
-					top = focus.Parent;
+				else if (mode == MapLayout.ShowParent || mode == MapLayout.ShowParentAndChildren || mode == MapLayout.ShowFamily)
+					top = focus.Parent ?? focus;
 				ControllerNode c = Make(top, null, ReferenceOf(ws, top), focus, mode, false);
 				bool compact = mode == MapLayout.Compact;
 				Measure(c, ws, canvas, compact);
@@ -114,6 +114,8 @@ namespace Ixrorio.Views.Fern
 			{
 				case MapLayout.ShowParent: return child == focus;
 				case MapLayout.ShowChildren: return child.Parent == focus;
+				case MapLayout.ShowParentAndChildren: return child == focus || child.Parent == focus;
+				case MapLayout.ShowFamily: return child.Parent == focus.Parent || child.Parent == focus;
 				case MapLayout.ShowAncestors:
 					for (INode n = focus; n != null; n = n.Parent)
 						if (n == child)

@@ -550,6 +550,10 @@ namespace Ixrorio.Views.Fern
 		/// <summary>Only the selected box and the boxes above it up to the map's top.</summary>
 		public void LayoutShowAncestors() { SetLayout(MapLayout.ShowAncestors); }
 		public void LayoutShowDescendants() { SetLayout(MapLayout.ShowDescendants); }
+		/// <summary>Only the selected box, its parent and its children.</summary>
+		public void LayoutShowParentAndChildren() { SetLayout(MapLayout.ShowParentAndChildren); }
+		/// <summary>Only the selected box's parent, the box and its siblings, and its children.</summary>
+		public void LayoutShowFamily() { SetLayout(MapLayout.ShowFamily); }
 
 		void SetLayout(MapLayout layout)
 		{
