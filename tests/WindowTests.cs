@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +11,8 @@ using Ixrorio.Dialogs;
 using Ixrorio.GUI;
 using Ixrorio.GUI.Forms;
 using Ixrorio.Licensing;
+using Ixrorio.SimpleModel;
+using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;
 
@@ -73,8 +76,7 @@ namespace Ixrorio.Tests
 		MainForm Start()
 		{
 			// "": the blank line of an @file ending in a newline, which is no document.
-			Program.Start(new[] { "", _path }, () => _closed = true);
-			return Application.OpenForms.OfType<MainForm>().Single();
+			return (MainForm)Program.Start(new[] { "", _path }, () => _closed = true).GetOpenInstances().Single().Gui;
 		}
 
 		/// <summary>Clicks the ribbon or status bar button of that name as the window shows it.</summary>
@@ -146,6 +148,30 @@ namespace Ixrorio.Tests
 			File.WriteAllText(Path.Combine(Settings.Folder, IxrorioLicense.STAMP_FILE), "0 0");
 			Assert.Empty(Program.Start(new[] { _path }, () => _closed = true).GetOpenInstances());
 			Assert.True(_closed);
+		}
+
+		[Fact]
+		public void CanvasMenuNewMakesAMapWhereClickedAndTheChangeBoxButtonChangesItsKind()
+		{
+			MainForm w = Start();
+			FernView v = (FernView)w.App.CurrentView;
+			Point p = new Point(5, v.Control.Height - 5);
+			PointF at = v.Canvas.Transform.ToWorld(p);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(v.Control, new object[] { new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0) });
+			Field<ToolStripMenuItem>(w, "TSMI_CanvasCreateReason").PerformClick();
+			INode map = v.Maps[2].Abstraction;
+			Assert.Equal(NodeFlavor.Reason, map.Flavor.AsEnum);
+			v.ExitEditMode();
+			Click(w, "BI_morecobjection");
+			Click(w, "BI_Save");
+			Assert.Contains(string.Format("NewMap(10, Argument, CompoundObjection, \"\", {0}, {1})", Math.Round(at.X), Math.Round(at.Y)), File.ReadAllText(_path));
+			Click(w, "BI_Undo");
+			Assert.Equal(NodeFlavor.Reason, map.Flavor.AsEnum);
+
+			Field<ToolStripMenuItem>(w, "TSMI_ShowFamily").PerformClick();
+			Assert.Equal(MapLayout.ShowFamily, v.CurrentLayout);
+			v.ToggleWorkspaceLock();
+			Assert.False(Field<ToolStripMenuItem>(w, "TSMI_CanvasCreateReason").Enabled);
 		}
 
 		[Fact]
