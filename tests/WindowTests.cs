@@ -136,6 +136,16 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void AZoomStepShowsTheNewZoomInTheStatusBar()
+		{
+			MainForm w = Start();
+			LabelItem zoom = Field<LabelItem>(w, "L_ZoomPercentage");
+			string before = zoom.Text;
+			Click(w, "BI_ZoomIn");
+			Assert.NotEqual(before, zoom.Text);
+		}
+
+		[Fact]
 		public void ClosingAChangedDocumentAsksToSaveAndCancelKeepsItOpen()
 		{
 			MainForm w = Start();

@@ -90,8 +90,28 @@ namespace Ixrorio.GUI
 	{
 		public TemplatePanel()
 		{
-			TLP_TemplateTableLayoutPanel.Layout += delegate { Wrap(TLP_TemplateTableLayoutPanel, 0); };
-			SC_TemplateScrollableControl.Resize += delegate { Wrap(TLP_TemplateTableLayoutPanel, 0); };
+			HighlightColor = Color.FromArgb(201, 218, 248);
+			TLP_TemplateTableLayoutPanel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+			TLP_TemplateTableLayoutPanel.Layout += delegate { Fit(); };
+			TLP_TemplateTableLayoutPanel.Resize += delegate { Fit(); };
+			SC_TemplateScrollableControl.Resize += delegate { Fit(); };
+		}
+
+		/// <summary>
+		/// Makes the table as wide as the panel, less the scrollbar when its rows need one (Mono's lies over the client
+		/// area), so that its bars fit; and wraps the tiles.
+		/// </summary>
+		void Fit()
+		{
+			Size s = SC_TemplateScrollableControl.ClientSize;
+			int w = s.Width - (TLP_TemplateTableLayoutPanel.Height > s.Height ? SystemInformation.VerticalScrollBarWidth : 0);
+			if (TLP_TemplateTableLayoutPanel.MaximumSize.Width != w)
+			{
+				TLP_TemplateTableLayoutPanel.ColumnStyles[0].Width = w;
+				TLP_TemplateTableLayoutPanel.MaximumSize = new Size(w, 0);
+				TLP_TemplateTableLayoutPanel.Width = w;
+			}
+			Wrap(TLP_TemplateTableLayoutPanel, 0);
 		}
 
 		void Wrap(Control c, int left)

@@ -132,6 +132,13 @@ namespace DevComponents.DotNetBar
 		public eDotNetBarStyle ColorSchemeStyle { get; set; }
 		public PanelStyle Style { get; private set; }
 
+		/// <summary>Filling its new parent, takes the parent's size at once, so that the anchors of controls placed meanwhile count from it (Mono counts them from the size they were placed in).</summary>
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (Parent != null && Dock == DockStyle.Fill) Size = Parent.ClientSize;
+		}
+
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
 			Color c1 = Style.BackColor1.Value, c2 = Style.BackColor2.Value;

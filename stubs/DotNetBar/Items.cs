@@ -116,7 +116,7 @@ namespace DevComponents.DotNetBar
 			t.MouseEnter += (s, e) => { if (Hover != null) Hover(this, e); };
 			var d = t as ToolStripDropDownItem;
 			if (d == null) return;
-			d.DropDownOpening += (s, e) => { OnPopup(); Fill(); };
+			d.DropDownOpening += (s, e) => OnPopup();
 			// Mono leaves the drop-down of a disposed item alive; a strip shown in it then fails when finalized.
 			d.Disposed += (s, e) => d.DropDown.Dispose();
 		}
@@ -182,7 +182,7 @@ namespace DevComponents.DotNetBar
 			{
 				case 1: return new ToolStripMenuItem();
 				case 2: return new ToolStripDropDownButton();
-				case 3: return new ToolStripSplitButton();
+				case 3: return new SplitButton();
 				default: return new ToolStripButton();
 			}
 		}
@@ -213,6 +213,17 @@ namespace DevComponents.DotNetBar
 			if (dd != null && PopupSide == ePopupSide.Top) dd.DropDownDirection = ToolStripDropDownDirection.AboveRight;
 		}
 		internal override void OnPopup() { if (PopupOpen != null) PopupOpen(this, new PopupOpenEventArgs()); }
+	}
+
+	/// <summary>A split button whose arrow opens its drop-down in any row of a strip (Mono's looks for the arrow in the top row alone).</summary>
+	class SplitButton : ToolStripSplitButton
+	{
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			if (ButtonBounds.Contains(e.Location)) base.OnMouseDown(e);
+			else if (DropDown.Visible) HideDropDown();
+			else ShowDropDown();
+		}
 	}
 
 	/// <summary>The application button at the left of the ribbon; opens its menu.</summary>

@@ -612,10 +612,15 @@ namespace Ixrorio.Views.Fern
 			Zoomed();
 		}
 
+		/// <summary>Raised after the zoom or another display setting has changed.</summary>
+		public event EventHandler ZoomChanged;
+
 		void Zoomed()
 		{
 			Control.Changed();
 			App.OnRefreshAllActions();
+			if (ZoomChanged != null)
+				ZoomChanged(this, EventArgs.Empty);
 		}
 
 		public void PanUpWithSelection() { Pan(0, PAN_STEP); }
