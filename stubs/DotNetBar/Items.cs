@@ -119,7 +119,7 @@ namespace DevComponents.DotNetBar
 			if (h != null) h.OwnerChanged += (s, e) => { if (h.Owner != null && h.Control.Parent == null) h.Owner.Controls.Add(h.Control); };
 			var d = t as ToolStripDropDownItem;
 			if (d == null) return;
-			d.DropDownOpening += (s, e) => { OnPopup(); Fill(); };
+			d.DropDownOpening += (s, e) => OnPopup();
 			// Mono leaves the drop-down of a disposed item alive; a strip shown in it then fails when finalized.
 			d.Disposed += (s, e) => d.DropDown.Dispose();
 		}
@@ -185,7 +185,7 @@ namespace DevComponents.DotNetBar
 			{
 				case 1: return new ToolStripMenuItem();
 				case 2: return new ToolStripDropDownButton();
-				case 3: return new ToolStripSplitButton();
+				case 3: return new SplitButton();
 				default: return new ToolStripButton();
 			}
 		}
@@ -216,6 +216,17 @@ namespace DevComponents.DotNetBar
 			if (dd != null && PopupSide == ePopupSide.Top) dd.DropDownDirection = ToolStripDropDownDirection.AboveRight;
 		}
 		internal override void OnPopup() { if (PopupOpen != null) PopupOpen(this, new PopupOpenEventArgs()); }
+	}
+
+	/// <summary>A split button whose arrow opens its drop-down in any row of a strip (Mono's looks for the arrow in the top row alone).</summary>
+	class SplitButton : ToolStripSplitButton
+	{
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			if (ButtonBounds.Contains(e.Location)) base.OnMouseDown(e);
+			else if (DropDown.Visible) HideDropDown();
+			else ShowDropDown();
+		}
 	}
 
 	/// <summary>The application button at the left of the ribbon; opens its menu.</summary>
