@@ -42,6 +42,8 @@ namespace Ixrorio.GUI
       // Required for Windows Form Designer support
       //
       InitializeComponent();
+      // On a bar narrower than its controls the close button, anchored right, would lie under Highlight All.
+      B_Close.BringToFront();
     }
 
     ProcessShortcutKey shortcutHandlers;

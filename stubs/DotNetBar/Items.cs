@@ -114,9 +114,6 @@ namespace DevComponents.DotNetBar
 			t.MouseUp += (s, e) => { if (MouseUp != null) MouseUp(this, e); };
 			t.MouseLeave += (s, e) => { if (MouseLeave != null) MouseLeave(this, e); };
 			t.MouseEnter += (s, e) => { if (Hover != null) Hover(this, e); };
-			// Mono takes a hosted control out of the strip its item leaves, and does not put it back when the item returns to the same strip (a popup filled again).
-			var h = t as ToolStripControlHost;
-			if (h != null) h.OwnerChanged += (s, e) => { if (h.Owner != null && h.Control.Parent == null) h.Owner.Controls.Add(h.Control); };
 			var d = t as ToolStripDropDownItem;
 			if (d == null) return;
 			d.DropDownOpening += (s, e) => OnPopup();
