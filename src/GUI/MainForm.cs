@@ -97,7 +97,7 @@ namespace Ixrorio.GUI
 			{
 				w.ShowDialog(this);
 				if (w.Message != null)
-					DevComponents.DotNetBar.MessageBoxEx.Show(this, w.Message, w.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBoxEx.Show(this, w.Message, w.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 
