@@ -476,9 +476,15 @@ namespace DevComponents.DotNetBar
 					d.Close(ToolStripDropDownCloseReason.ItemClicked);
 					d = o == null ? null : o.Owner as ToolStripDropDown;
 				}
+				if (LetKeyboardGo != null) LetKeyboardGo.Invoke(null, new object[] { null, false });
 				break;
 			}
 		}
+		/// <summary>
+		/// Mono sends every key to the last popup shown until a click on one of that popup's own items dismisses it;
+		/// a popup closed from a strip hosted in it keeps the keys, so they are let go here (no public member does it).
+		/// </summary>
+		static readonly System.Reflection.MethodInfo LetKeyboardGo = typeof(ToolStripManager).GetMethod("SetActiveToolStrip", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
 	}
 
 	/// <summary>Paints a strip in its back colour, without a border, and draws the borders of labels.</summary>
