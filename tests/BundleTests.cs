@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
@@ -17,6 +18,22 @@ namespace Ixrorio.Tests
 	{
 		public new string LastDirectory { get { return System.IO.Path.GetDirectoryName(Path); } }
 		public new string LastFilename { get { return System.IO.Path.GetFileName(Path); } }
+	}
+
+	/// <summary>A wizard whose first zip, the one into the temp folder, fails as on a full disk.</summary>
+	class TempFailingWizard : WebBundleExportWizard
+	{
+		bool _failed;
+		public TempFailingWizard(IAppGui app) : base(app) { }
+		protected override void Zip(string file)
+		{
+			if (!_failed)
+			{
+				_failed = true;
+				throw new IOException("disk full");
+			}
+			base.Zip(file);
+		}
 	}
 
 	/// <summary>The export bundle wizard on the example document with a box image (replacing another) and a background image.</summary>
@@ -49,9 +66,11 @@ namespace Ixrorio.Tests
 
 		MasterApp Open(string path) { return Fixture.Open(_dialogs, path); }
 
-		string Export()
+		string Export() { return Export(new WebBundleExportWizard(_app)); }
+
+		string Export(WebBundleExportWizard w)
 		{
-			using (WebBundleExportWizard wizard = new WebBundleExportWizard(_app))
+			using (WebBundleExportWizard wizard = w)
 			{
 				wizard.Show();
 				((System.Windows.Forms.Button)wizard.AcceptButton).PerformClick();
@@ -85,6 +104,27 @@ namespace Ixrorio.Tests
 			Assert.Contains("Subject: Argument map: example\r\n", File.ReadAllText(Path.Combine(mail, "message.txt")));
 			using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(mail, "example.zip")))
 				Assert.Equal(_app.ToScript(), new StreamReader(zip.GetEntry("example.rtnl").Open()).ReadToEnd());
+		}
+
+		[Fact]
+		public void ABundleThatCannotGoToTheTempFolderIsMailedFromWhereTheUserSavesIt()
+		{
+			string zipPath = _dialogs.Path = Path.Combine(_dir, "out.zip");
+			string cwd = Directory.GetCurrentDirectory();
+			using (Timer user = new Timer { Interval = 50 })
+			{
+				// Yes to saving it elsewhere.
+				user.Tick += delegate
+				{
+					foreach (Button b in Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<Button>()).Where(b => b.Text.Replace("&", "") == "Yes").ToArray())
+						b.PerformClick();
+				};
+				user.Start();
+				Assert.Null(Export(new TempFailingWizard(_app)));
+			}
+			Assert.Equal(cwd, Directory.GetCurrentDirectory());
+			string mail = Directory.GetDirectories(Path.Combine(_dir, "Outbox")).Single();
+			Assert.Equal(File.ReadAllBytes(zipPath), File.ReadAllBytes(Path.Combine(mail, "out.zip")));
 		}
 
 		[Fact]

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
+using Ixrorio.GUI.Forms;
 using Ixrorio.SimpleModel;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
@@ -116,6 +117,17 @@ namespace Ixrorio.Tests
 			Assert.Same(boxes[0], _view.SelectedAbstraction);
 			_app.CommandManager.Undo();
 			Assert.Equal(before, _app.ToScript());
+		}
+
+		[Fact]
+		public void ClearingTheDialogsSuggestionsEmptiesItsList()
+		{
+			using (SpellChecker dialog = new SpellChecker())
+			{
+				dialog.SuggestionsListItems = new List<string> { "receive", "relieve" };
+				dialog.SuggestionsListClear();
+				Assert.Empty(((ListBox)dialog.Controls.Find("suggestionsList", true)[0]).Items);
+			}
 		}
 
 		[Fact]

@@ -406,10 +406,10 @@ namespace Ixrorio.Dialogs
 					result = MessageBox.Show( text, caption,
 						_buttons, _icon, _defaultButton, _options, true );
 				else if ( _navigator == HelpNavigator.Find || _navigator == HelpNavigator.TableOfContents )
-					result = MessageBox.Show( text, caption,
+					result = MessageBox.Show( _owner, text, caption,
 						_buttons, _icon, _defaultButton, _options, _helpFilePath, _navigator );
 				else
-					result = MessageBox.Show( text, caption,
+					result = MessageBox.Show( _owner, text, caption,
 						_buttons, _icon, _defaultButton, _options, _helpFilePath, _navigator, _topicId );
 			}
 			return result;

@@ -18,7 +18,7 @@ namespace Ixrorio.GUI
         private Timer _documentLoadTimer;
         private String _defaultPageTitle = "Explore - Ixrorio Software";
         private Uri _homePage;
-        private Boolean _eventsInitialised = false;
+        private HtmlDocument _eventsDocument;
         private Boolean _mouseDown;
         private Point _mouseDownPos = new Point();
         /// <summary>
@@ -204,12 +204,12 @@ namespace Ixrorio.GUI
         private void WebBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             
-            // Runs once; DocumentCompleted also fires for each frame, and the flag stops the
-            // handlers being added again.
-            if (!_eventsInitialised)
+            // Runs once a document; DocumentCompleted also fires for each frame, and the document
+            // kept here stops the handlers being added to the same one again.
+            if (WebBrowser.Document != _eventsDocument)
             {
                 AddMouseEvents(WebBrowser.Document);
-                _eventsInitialised = true;
+                _eventsDocument = WebBrowser.Document;
             }
             
         }
@@ -623,8 +623,8 @@ namespace Ixrorio.GUI
             {
                 if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
                 {
-                    // The search text is appended directly to the engine's prefix.
-                    NavigateTo(SearchEngines[_searchEngine] + TX_Search.Text);
+                    // The search text is escaped and appended to the engine's prefix.
+                    NavigateTo(SearchEngines[_searchEngine] + Uri.EscapeDataString(TX_Search.Text));
                 }
             }
         }
@@ -667,12 +667,14 @@ namespace Ixrorio.GUI
         internal Boolean OpenLocalFile()
         {
             Boolean result = false;
-            FileDialog dialog = new OpenFileDialog();
-            dialog.Filter = LocalizedString.HTML_FILTER;
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (FileDialog dialog = new OpenFileDialog())
             {
-                NavigateTo(Services.GetUriFromPath(dialog.FileName).ToString());
-                result = true;
+                dialog.Filter = LocalizedString.HTML_FILTER;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    NavigateTo(Services.GetUriFromPath(dialog.FileName).ToString());
+                    result = true;
+                }
             }
             return result;
         }

@@ -236,24 +236,26 @@ namespace Ixrorio.GUI
 
         public string ShowSelectorDialog(string title, System.Collections.IEnumerable options)
         {
-            SelectorDialog selector = new SelectorDialog();
-            selector.Text = title;
-            // Each option is cast to string by the foreach, so a non-string element throws
-            // InvalidCastException.
-            foreach (string str in options)
+            using (SelectorDialog selector = new SelectorDialog())
             {
-                selector.listBox1.Items.Add(str);
-            }
-            DialogResult result = selector.ShowDialog();
-            if (result == DialogResult.OK)
-            {
-                // Assumes an item is selected whenever the selector returns OK. A null return
-                // means the selector closed without OK.
-                return selector.listBox1.SelectedItem.ToString();
-            }
-            else
-            {
-                return null;
+                selector.Text = title;
+                // Each option is cast to string by the foreach, so a non-string element throws
+                // InvalidCastException.
+                foreach (string str in options)
+                {
+                    selector.listBox1.Items.Add(str);
+                }
+                DialogResult result = selector.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    // Assumes an item is selected whenever the selector returns OK. A null return
+                    // means the selector closed without OK.
+                    return selector.listBox1.SelectedItem.ToString();
+                }
+                else
+                {
+                    return null;
+                }
             }
         }
 

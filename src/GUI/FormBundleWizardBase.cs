@@ -113,9 +113,10 @@ namespace Ixrorio.GUI
 			TempFileCollection tfc = new TempFileCollection();
 			tfc.KeepFiles = false;
 			string currentdir = Directory.GetCurrentDirectory();
+			string tempDir = null;
 			try
 			{
-				string tempDir = tfc.BasePath;
+				tempDir = tfc.BasePath;
 				Directory.CreateDirectory(tempDir);
 				// Zip receives a bare file name, so the current directory must point at the temp
 				// folder for the archive to land there.
@@ -144,6 +145,11 @@ namespace Ixrorio.GUI
 			// the save dialog, so no mail is started.
 			if (attachment != null )
 				this.SendEmail(attachment, Path.GetFileNameWithoutExtension(fileName));
+			// The mail client has taken its copy by now: the temp folder, its zip and the
+			// collection's own temp file go.
+			if (tempDir != null && Directory.Exists(tempDir))
+				Directory.Delete(tempDir, true);
+			tfc.Delete();
 		}
 
 		/// <summary>
@@ -158,19 +164,24 @@ namespace Ixrorio.GUI
 			if (dialog.LastDialogResult == IxrorioDialogResult.OK)
 			{
 				// When setCurrentDir is false the caller keeps the working directory it already
-				// holds.
+				// holds, so the zip is given its full path.
 				if (setCurrentDir)
 					Directory.SetCurrentDirectory(dialog.LastDirectory);
-				Zip(dialog.LastFilename);
-				res = dialog.LastPath;
-				
-				// record the last export bundle directory
-				Preferences[UserPreferences.EXPORT_BUNDLE_DIR_KEY] = dialog.LastDirectory;
-
-				if (setCurrentDir)
+				try
 				{
-					if (Directory.Exists(currentdir))
-						Directory.SetCurrentDirectory(currentdir);
+					Zip(setCurrentDir ? dialog.LastFilename : dialog.LastPath);
+					res = dialog.LastPath;
+
+					// record the last export bundle directory
+					Preferences[UserPreferences.EXPORT_BUNDLE_DIR_KEY] = dialog.LastDirectory;
+				}
+				finally
+				{
+					if (setCurrentDir)
+					{
+						if (Directory.Exists(currentdir))
+							Directory.SetCurrentDirectory(currentdir);
+					}
 				}
 			}
 			return res;

@@ -516,7 +516,7 @@ namespace Ixrorio.GUI
             {
                 os += "Windows XP";
             }
-            else if (osInfo.Platform == PlatformID.Win32NT && osInfo.Version.Major == 6)
+            else if (osInfo.Platform == PlatformID.Win32NT && osInfo.Version.Major == 6 && osInfo.Version.Minor == 0)
             {
                 os += "Windows Vista";
             }

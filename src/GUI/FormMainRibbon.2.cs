@@ -127,7 +127,9 @@ namespace Ixrorio.GUI
 
             // This value depends on the DPI of the form's graphics context, so it is recalculated
             // on each run, not stored.
-            int minWidth = UserPreferences.FORM_WIDTH_DPI(this.CreateGraphics());
+            int minWidth;
+            using (Graphics g = this.CreateGraphics())
+                minWidth = UserPreferences.FORM_WIDTH_DPI(g);
             if (u.FormWidth < minWidth)
             {
                 // Minimum width wide enough to resize using the standard buttons.
@@ -149,10 +151,10 @@ namespace Ixrorio.GUI
                 // is 460.
                 int x      = current.X + (current.Width - u.FormWidth) / 2;
                 int y      = current.Y + (current.Height - u.FormHeight) / 2;
-                // If the saved size is larger than the working area, the centred origin goes
-                // negative, so it is clamped to zero.
-                if (x < 0) x = 0;
-                if (y < 0) y = 0;
+                // If the saved size is larger than the working area, the centred origin lies
+                // before the area's own, so it is clamped to the area's origin.
+                if (x < current.X) x = current.X;
+                if (y < current.Y) y = current.Y;
                 Location = new Point(x,y);
             }
 
@@ -240,8 +242,9 @@ namespace Ixrorio.GUI
             // normal size. The saved width is never below the DPI-based minimum.
             if (WindowState == FormWindowState.Normal)
             {
-                u.FormWidth = Math.Max(UserPreferences.FORM_WIDTH_DPI(this.CreateGraphics()),
-                                       Width);
+                using (Graphics g = this.CreateGraphics())
+                    u.FormWidth = Math.Max(UserPreferences.FORM_WIDTH_DPI(g),
+                                           Width);
                 u.FormHeight = Height;
             }
 

@@ -442,7 +442,9 @@ namespace Ixrorio.GUI {
 
                     DevComponents.DotNetBar.SuperTooltipInfo sti = new DevComponents.DotNetBar.SuperTooltipInfo();
                     sti.BodyText = fileList[i];
-                    System.Drawing.SizeF size = CreateGraphics().MeasureString(fileList[i], STT_MainForm.DefaultFont);
+                    System.Drawing.SizeF size;
+                    using (System.Drawing.Graphics g = CreateGraphics())
+                        size = g.MeasureString(fileList[i], STT_MainForm.DefaultFont);
                     // The tooltip size is the measured text plus a 12-pixel margin in each
                     // direction.
                     sti.CustomSize = new System.Drawing.Size((int)(size.Width + 12), (int)(size.Height + 12));

@@ -56,6 +56,8 @@ namespace Ixrorio.GUI
       DBC.Require(form != null);
       Form = form;
       SaveState();
+      // No full-screen cycle has begun, so the first Toggle captures the ribbon and window anew.
+      _saved = false;
     }
 
     /// <summary>

@@ -106,6 +106,10 @@ namespace Ixrorio.GUI
 
         internal void ReloadAll()
         {
+            // The old sections and tiles are disposed with their handles; each leaves the table as
+            // it goes.
+            while (TLP_TemplateTableLayoutPanel.Controls.Count > 0)
+                TLP_TemplateTableLayoutPanel.Controls[0].Dispose();
             TLP_TemplateTableLayoutPanel.Controls.Clear();
             CreateTemplatePage();
         }
@@ -463,7 +467,8 @@ namespace Ixrorio.GUI
 
         /// <summary>
         /// Shrinks the caption font only as far as the longest single word needs, because the label
-        /// wraps between words. The returned font is the first size at which that word fits.
+        /// wraps between words. The returned font is the first size at which that word fits; the
+        /// fonts passed over, initialFont among them, are disposed.
         /// </summary>
         private Font GetLargestFont(int maxWidth, string text, Graphics g, Font initialFont)
         {
@@ -478,10 +483,14 @@ namespace Ixrorio.GUI
             // longest word plus one pixel fits in maxWidth.
             while (resultWidth > maxWidth)
             {
+                if (font != initialFont)
+                    font.Dispose();
                 font = new Font(initialFont.Name, size, initialFont.Style);
                 resultWidth = (int)g.MeasureString(longestWord, font).Width +1 ;
                 size -= .5f;
             }
+            if (font != initialFont)
+                initialFont.Dispose();
 
             return font;
         }

@@ -101,9 +101,9 @@ namespace YACLAP
                         }
                     }
                     else if (arg.Trim().IndexOf(argDelimiter.ToString()) == 0)
-                        // Get rid of the preceding argDelimiter by returning a substring 
-                        // that starts one character in.
-                        parameters.Add(arg.Substring(1));
+                        // Get rid of the leading whitespace and the argDelimiter by returning a
+                        // substring that starts one character into the trimmed argument.
+                        parameters.Add(arg.TrimStart().Substring(1));
                     else
                         _nonparameters.Add(arg);
                 }

@@ -78,7 +78,7 @@ namespace Ixrorio.ComponentModel.Design
 	public class NamedComponentDesigner : ComponentDesignerBase
 	{
 		/// <summary>Constructor</summary>
-		private NamedComponentDesigner() : base( ComponentDesignerOptions.Named )
+		public NamedComponentDesigner() : base( ComponentDesignerOptions.Named )
 		{
 		}
 	}
@@ -87,7 +87,7 @@ namespace Ixrorio.ComponentModel.Design
 	public class NullTextComponentDesigner : ComponentDesignerBase
 	{
 		/// <summary>Constructor</summary>
-		private NullTextComponentDesigner()
+		public NullTextComponentDesigner()
 			: base( ComponentDesignerOptions.NullText )
 		{
 		}
@@ -97,7 +97,7 @@ namespace Ixrorio.ComponentModel.Design
 	public class NamedNullTextComponentDesigner : ComponentDesignerBase
 	{
 		/// <summary>Constructor</summary>
-		private NamedNullTextComponentDesigner()
+		public NamedNullTextComponentDesigner()
 			: base( ComponentDesignerOptions.Named | ComponentDesignerOptions.NullText )
 		{
 		}

@@ -89,12 +89,14 @@ namespace Ixrorio.GUI.Forms
 		}
     private void BX_Browse_Click(object sender, EventArgs e)
     {
-      FileDialog fd = new OpenFileDialog();
-      fd.Filter = "All Files (*.*)|*.*";
-      if (fd.ShowDialog() == DialogResult.OK)
+      using (FileDialog fd = new OpenFileDialog())
       {
-        // Only the local path of the chosen file is stored, as derived from its URI.
-        TX_Link.Text = Services.GetUriFromPath(fd.FileName).LocalPath;
+        fd.Filter = "All Files (*.*)|*.*";
+        if (fd.ShowDialog() == DialogResult.OK)
+        {
+          // Only the local path of the chosen file is stored, as derived from its URI.
+          TX_Link.Text = Services.GetUriFromPath(fd.FileName).LocalPath;
+        }
       }
     }
 

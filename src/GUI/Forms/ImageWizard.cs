@@ -94,8 +94,8 @@ namespace Ixrorio.GUI.Forms {
         private void wizard_NextButtonClick(object sender, System.ComponentModel.CancelEventArgs e) {
             // Hiding does not close the form, so OnFormClosing does not clear Format here.
             Hide();
-            _app.InstanceManager.UserPreferences[Ixrorio.App.UserPreferences.EXPORT_IMAGE_OPTION_KEY] = Format.ToString();
             if (Format != null) {
+                _app.InstanceManager.UserPreferences[Ixrorio.App.UserPreferences.EXPORT_IMAGE_OPTION_KEY] = Format.ToString();
                 (_app.CurrentView as Ixrorio.Views.Fern.FernView).ExportAsImage(Format);
             }
         }

@@ -295,7 +295,7 @@ namespace Ixrorio.GUI.Forms
 		}
 	
 		public void SuggestionsListClear() {
-			this.suggestionsList.SelectedItem = -1;
+			this.suggestionsList.DataSource = null;
 		}
 
 		public void SuggestionsListDeselect() {
