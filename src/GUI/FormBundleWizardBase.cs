@@ -147,7 +147,7 @@ namespace Ixrorio.GUI
 				this.SendEmail(attachment, Path.GetFileNameWithoutExtension(fileName));
 			// The mail client has taken its copy by now: the temp folder, its zip and the
 			// collection's own temp file go.
-			if (tempDir != null && Directory.Exists(tempDir))
+			if (Directory.Exists(tempDir))
 				Directory.Delete(tempDir, true);
 			tfc.Delete();
 		}

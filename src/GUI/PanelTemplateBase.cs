@@ -106,11 +106,12 @@ namespace Ixrorio.GUI
 
         internal void ReloadAll()
         {
-            // The old sections and tiles are disposed with their handles; each leaves the table as
-            // it goes.
-            while (TLP_TemplateTableLayoutPanel.Controls.Count > 0)
-                TLP_TemplateTableLayoutPanel.Controls[0].Dispose();
+            // The removed sections and tiles are disposed with their handles.
+            Control[] removed = new Control[TLP_TemplateTableLayoutPanel.Controls.Count];
+            TLP_TemplateTableLayoutPanel.Controls.CopyTo(removed, 0);
             TLP_TemplateTableLayoutPanel.Controls.Clear();
+            foreach (Control c in removed)
+                c.Dispose();
             CreateTemplatePage();
         }
 
