@@ -73,7 +73,7 @@ namespace Ixrorio.Tests
 			using (WebBundleExportWizard wizard = w)
 			{
 				wizard.Show();
-				((System.Windows.Forms.Button)wizard.AcceptButton).PerformClick();
+				wizard.AcceptButton.PerformClick();
 				return wizard.Message;
 			}
 		}

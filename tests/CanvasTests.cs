@@ -194,7 +194,7 @@ namespace Ixrorio.Tests
 		[Fact]
 		public void DropsMakeBoxesTheLinkMarkOpensTheLinkAndRightClickAsksForTheMenu()
 		{
-			TemplateManager templates = (TemplateManager)_app.TemplateMgr;
+			ITemplateManager templates = _app.TemplateMgr;
 			templates.LoadGroup("basic");
 			ITemplate objection = templates.Item("basic").Templates.Cast<ITemplate>().Single(t => t.Name == "objection");
 			INode basis = Root.Children[0].Children[0];

@@ -48,7 +48,7 @@ namespace DevComponents.DotNetBar
 		protected override void OnClick(EventArgs e)
 		{
 			base.OnClick(e);
-			if (!AutoExpandOnClick || SubItems.L.Count == 0) return;
+			if (!AutoExpandOnClick || SubItems.List.Count == 0) return;
 			if (PopupOpen != null) PopupOpen(this, e);
 			if (_menu == null) _menu = new ContextMenuStrip();
 			_menu.Items.Clear();
@@ -72,15 +72,15 @@ namespace DevComponents.DotNetBar
 	/// <summary>A label with horizontal and vertical text alignment and an optional border line.</summary>
 	public class LabelX : Label
 	{
-		StringAlignment _h, _v = StringAlignment.Center;
+		StringAlignment _alignment, _lineAlignment = StringAlignment.Center;
 		public LabelX() { Align(); }
 		public eBorderSide BorderSide { get; set; }
 		public eBorderType BorderType { get; set; }
 		public Color SingleLineColor { get; set; }
 		public eDotNetBarStyle Style { get; set; }
-		public StringAlignment TextAlignment { get { return _h; } set { _h = value; Align(); } }
-		public StringAlignment TextLineAlignment { get { return _v; } set { _v = value; Align(); } }
-		void Align() { TextAlign = (ContentAlignment)((1 << (int)_h) << (4 * (int)_v)); }
+		public StringAlignment TextAlignment { get { return _alignment; } set { _alignment = value; Align(); } }
+		public StringAlignment TextLineAlignment { get { return _lineAlignment; } set { _lineAlignment = value; Align(); } }
+		void Align() { TextAlign = (ContentAlignment)((1 << (int)_alignment) << (4 * (int)_lineAlignment)); }
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
@@ -94,13 +94,13 @@ namespace DevComponents.DotNetBar
 	/// <summary>A colour given directly or by a part of the colour scheme.</summary>
 	public class StyleColor
 	{
-		readonly Control _o;
-		Color _c;
+		readonly Control _owner;
+		Color _color;
 		eColorSchemePart _part;
-		internal StyleColor(Control o) { _o = o; }
-		public Color Color { get { return _c; } set { _c = value; _o.Invalidate(); } }
-		public eColorSchemePart ColorSchemePart { get { return _part; } set { _part = value; _o.Invalidate(); } }
-		internal Color Value { get { return _part != eColorSchemePart.None ? Scheme.Part(_part) : _c; } }
+		internal StyleColor(Control owner) { _owner = owner; }
+		public Color Color { get { return _color; } set { _color = value; _owner.Invalidate(); } }
+		public eColorSchemePart ColorSchemePart { get { return _part; } set { _part = value; _owner.Invalidate(); } }
+		internal Color Value { get { return _part != eColorSchemePart.None ? Scheme.Part(_part) : _color; } }
 	}
 
 	/// <summary>The gradient, border and text settings of a PanelEx.</summary>
@@ -232,13 +232,13 @@ namespace DevComponents.DotNetBar
 	/// <summary>The pages of a Wizard, in order.</summary>
 	public class WizardPageCollection
 	{
-		readonly Wizard _w;
-		internal readonly List<WizardPage> L = new List<WizardPage>();
-		internal WizardPageCollection(Wizard w) { _w = w; }
+		readonly Wizard _wizard;
+		internal readonly List<WizardPage> List = new List<WizardPage>();
+		internal WizardPageCollection(Wizard wizard) { _wizard = wizard; }
 		public void AddRange(WizardPage[] pages)
 		{
-			foreach (WizardPage p in pages) { L.Add(p); _w.Controls.Add(p); }
-			_w.Turn(0);
+			foreach (WizardPage p in pages) { List.Add(p); _wizard.Controls.Add(p); }
+			_wizard.Turn(0);
 		}
 	}
 
@@ -293,9 +293,9 @@ namespace DevComponents.DotNetBar
 		}
 		internal void Turn(int i)
 		{
-			int n = WizardPages.L.Count;
+			int n = WizardPages.List.Count;
 			_page = Math.Max(0, Math.Min(i, n - 1));
-			for (int k = 0; k < n; k++) WizardPages.L[k].Visible = k == _page;
+			for (int k = 0; k < n; k++) WizardPages.List[k].Visible = k == _page;
 			_back.Enabled = _page > 0;
 			_next.Enabled = _page < n - 1;
 			Invalidate();
@@ -304,7 +304,7 @@ namespace DevComponents.DotNetBar
 		protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); Arrange(); }
 		void Arrange()
 		{
-			foreach (WizardPage p in WizardPages.L) p.SetBounds(0, HeaderHeight, Width, Math.Max(0, Height - HeaderHeight - FooterHeight));
+			foreach (WizardPage p in WizardPages.List) p.SetBounds(0, HeaderHeight, Width, Math.Max(0, Height - HeaderHeight - FooterHeight));
 			int y = Height - FooterHeight + (FooterHeight - 23) / 2, x = Width - 8;
 			_finish.Visible = _finishW > 0;
 			foreach (Button b in new[] { _cancel, _finish, _next, _back })
@@ -322,10 +322,10 @@ namespace DevComponents.DotNetBar
 			base.OnPaint(e);
 			if (HeaderStyle.BackColor.A > 0) using (var b = new SolidBrush(HeaderStyle.BackColor)) e.Graphics.FillRectangle(b, 0, 0, Width, HeaderHeight);
 			if (HeaderStyle.BorderBottomWidth > 0) using (var p = new Pen(HeaderStyle.BorderBottomColor, HeaderStyle.BorderBottomWidth)) e.Graphics.DrawLine(p, 0, HeaderHeight - 1, Width, HeaderHeight - 1);
-			if (_page < WizardPages.L.Count)
+			if (_page < WizardPages.List.Count)
 			{
 				Color c = Scheme.Part(HeaderStyle.TextColorSchemePart);
-				TextRenderer.DrawText(e.Graphics, WizardPages.L[_page].Text, HeaderCaptionFont ?? Font, new Rectangle(HeaderTitleIndent, 0, Width - HeaderTitleIndent, HeaderHeight),
+				TextRenderer.DrawText(e.Graphics, WizardPages.List[_page].Text, HeaderCaptionFont ?? Font, new Rectangle(HeaderTitleIndent, 0, Width - HeaderTitleIndent, HeaderHeight),
 					c.IsEmpty ? ForeColor : c, TextFormatFlags.VerticalCenter | (HeaderStyle.TextAlignment == eStyleTextAlignment.Center ? TextFormatFlags.HorizontalCenter : 0));
 			}
 		}
@@ -337,13 +337,13 @@ namespace DevComponents.DotNetBar.Controls
 	/// <summary>A check box, or with CheckBoxStyle RadioButton a radio button exclusive among its CheckBoxX siblings.</summary>
 	public class CheckBoxX : BaseItemControl
 	{
-		readonly CheckBox _c = new CheckBox { Dock = DockStyle.Fill };
-		readonly RadioButton _r = new RadioButton { Dock = DockStyle.Fill, Visible = false };
+		readonly CheckBox _checkBox = new CheckBox { Dock = DockStyle.Fill };
+		readonly RadioButton _radioButton = new RadioButton { Dock = DockStyle.Fill, Visible = false };
 		eCheckBoxStyle _style;
 
 		public CheckBoxX()
 		{
-			foreach (ButtonBase b in new ButtonBase[] { _c, _r })
+			foreach (ButtonBase b in new ButtonBase[] { _checkBox, _radioButton })
 			{
 				b.BackColor = Color.Transparent;
 				b.Click += (s, e) => OnClick(e);
@@ -351,30 +351,30 @@ namespace DevComponents.DotNetBar.Controls
 				b.MouseLeave += (s, e) => OnMouseLeave(e);
 				Controls.Add(b);
 			}
-			_c.CheckedChanged += Changed;
-			_r.CheckedChanged += Changed;
+			_checkBox.CheckedChanged += Changed;
+			_radioButton.CheckedChanged += Changed;
 			Size = new Size(100, 23);
 		}
 		bool Radio { get { return _style == eCheckBoxStyle.RadioButton; } }
 		public eCheckBoxStyle CheckBoxStyle
 		{
 			get { return _style; }
-			set { bool v = Checked; _style = value; _c.Visible = !Radio; _r.Visible = Radio; Checked = v; }
+			set { bool v = Checked; _style = value; _checkBox.Visible = !Radio; _radioButton.Visible = Radio; Checked = v; }
 		}
-		public bool Checked { get { return Radio ? _r.Checked : _c.Checked; } set { if (Radio) _r.Checked = value; else _c.Checked = value; } }
+		public bool Checked { get { return Radio ? _radioButton.Checked : _checkBox.Checked; } set { if (Radio) _radioButton.Checked = value; else _checkBox.Checked = value; } }
 		public CheckState CheckState
 		{
-			get { return Radio ? (_r.Checked ? CheckState.Checked : CheckState.Unchecked) : _c.CheckState; }
-			set { if (Radio) _r.Checked = value != CheckState.Unchecked; else _c.CheckState = value; }
+			get { return Radio ? (_radioButton.Checked ? CheckState.Checked : CheckState.Unchecked) : _checkBox.CheckState; }
+			set { if (Radio) _radioButton.Checked = value != CheckState.Unchecked; else _checkBox.CheckState = value; }
 		}
 		public object CheckValue { get; set; }
 		public event EventHandler CheckedChanged;
-		public override string Text { get { return _c.Text; } set { _c.Text = _r.Text = value; } }
+		public override string Text { get { return _checkBox.Text; } set { _checkBox.Text = _radioButton.Text = value; } }
 
 		void Changed(object sender, EventArgs e)
 		{
-			if ((sender == _r) != Radio) return;
-			if (Radio && _r.Checked && Parent != null)
+			if ((sender == _radioButton) != Radio) return;
+			if (Radio && _radioButton.Checked && Parent != null)
 				foreach (Control k in Parent.Controls)
 				{
 					var x = k as CheckBoxX;

@@ -12,59 +12,59 @@ namespace DevComponents.DotNetBar
 	/// <summary>The items of a bar, a container or a popup; tells its owner when it changes.</summary>
 	public class SubItemsCollection : IEnumerable
 	{
-		internal readonly List<BaseItem> L = new List<BaseItem>();
+		internal readonly List<BaseItem> List = new List<BaseItem>();
 		internal readonly Action Changed;
 		internal SubItemsCollection(Action changed) { Changed = changed; }
 		public void Add(BaseItem item) { AddRange(new[] { item }); }
 		public void AddRange(BaseItem[] items)
 		{
-			foreach (BaseItem i in items) { i.Owner = this; L.Add(i); }
+			foreach (BaseItem i in items) { i.Owner = this; List.Add(i); }
 			Changed();
 		}
-		public void Clear() { L.Clear(); Changed(); }
-		public IEnumerator GetEnumerator() { return L.GetEnumerator(); }
+		public void Clear() { List.Clear(); Changed(); }
+		public IEnumerator GetEnumerator() { return List.GetEnumerator(); }
 	}
 
 	/// <summary>
-	/// An item of a bar or a popup. It shows as one ToolStrip item (T) of the strip it is in; a button
-	/// in a popup is a menu item, elsewhere a button. Changed settings are copied to T at once.
+	/// An item of a bar or a popup. It shows as one ToolStrip item, its Rendering, in the strip it is in; a button
+	/// in a popup is a menu item, elsewhere a button. Changed settings are copied to the Rendering at once.
 	/// </summary>
 	public abstract class BaseItem : Component
 	{
-		readonly Dictionary<string, object> _p = new Dictionary<string, object>();
+		readonly Dictionary<string, object> _settings = new Dictionary<string, object>();
 		internal SubItemsCollection Owner;
-		internal ToolStripItem T;
+		internal ToolStripItem Rendering;
 		int _kind = -1;
-		bool _menu;
+		bool _inMenu;
 
 		protected BaseItem() { SubItems = new SubItemsCollection(ItemsChanged); }
 
 		/// <summary>Reads a setting kept for the rendering.</summary>
-		internal V G<V>(V def = default(V), [CallerMemberName] string n = "")
+		internal V Get<V>(V def = default(V), [CallerMemberName] string n = "")
 		{
 			object v;
-			return _p.TryGetValue(n, out v) ? (V)v : def;
+			return _settings.TryGetValue(n, out v) ? (V)v : def;
 		}
 		/// <summary>Keeps a setting and shows it.</summary>
-		internal void S(object v, [CallerMemberName] string n = "")
+		internal void Set(object v, [CallerMemberName] string n = "")
 		{
-			_p[n] = v;
+			_settings[n] = v;
 			Sync();
 		}
-		internal void Sync() { if (T != null) SyncTo(T); }
+		internal void Sync() { if (Rendering != null) SyncTo(Rendering); }
 		/// <summary>Set when a SuperTooltip shows for the item instead of its plain Tooltip.</summary>
-		internal bool Super;
+		internal bool HasSuperTooltip;
 
 		public string Name { get; set; }
 		public object Tag { get; set; }
-		public string Text { get { return G(""); } set { S(value); } }
-		public string Tooltip { get { return G<string>(); } set { S(value); } }
-		public bool Visible { get { return G(true); } set { S(value); } }
-		public bool Enabled { get { return G(true); } set { S(value); } }
-		public bool BeginGroup { get { return G(false); } set { S(value); Restructure(true); } }
-		public bool Stretch { get { return G(false); } set { S(value); } }
+		public string Text { get { return Get(""); } set { Set(value); } }
+		public string Tooltip { get { return Get<string>(); } set { Set(value); } }
+		public bool Visible { get { return Get(true); } set { Set(value); } }
+		public bool Enabled { get { return Get(true); } set { Set(value); } }
+		public bool BeginGroup { get { return Get(false); } set { Set(value); Restructure(true); } }
+		public bool Stretch { get { return Get(false); } set { Set(value); } }
 		/// <summary>The size the item takes in its strip.</summary>
-		public Size Size { get { return T == null ? Size.Empty : ItemStrip.Want(T); } }
+		public Size Size { get { return Rendering == null ? Size.Empty : ItemStrip.Want(Rendering); } }
 		public SubItemsCollection SubItems { get; private set; }
 
 		public event EventHandler Click;
@@ -78,7 +78,7 @@ namespace DevComponents.DotNetBar
 		{
 			if (!(t is ToolStripControlHost)) t.Text = Text;
 			t.AutoToolTip = false;
-			t.ToolTipText = Super ? null : Tooltip;
+			t.ToolTipText = HasSuperTooltip ? null : Tooltip;
 			t.Enabled = Enabled;
 			t.Available = Visible;
 		}
@@ -92,18 +92,18 @@ namespace DevComponents.DotNetBar
 		internal ToolStripItem Render(bool menu)
 		{
 			int k = KindFor(menu);
-			_menu = menu;
-			if (T == null || k != _kind)
+			_inMenu = menu;
+			if (Rendering == null || k != _kind)
 			{
 				_kind = k;
-				T = Create(k);
-				T.Tag = this;
-				Wire(T);
+				Rendering = Create(k);
+				Rendering.Tag = this;
+				Wire(Rendering);
 			}
-			if (T.Owner != null) T.Owner.Items.Remove(T);
-			SyncTo(T);
+			if (Rendering.Owner != null) Rendering.Owner.Items.Remove(Rendering);
+			SyncTo(Rendering);
 			Fill();
-			return T;
+			return Rendering;
 		}
 		void Wire(ToolStripItem t)
 		{
@@ -125,7 +125,7 @@ namespace DevComponents.DotNetBar
 		/// <summary>Shows the sub-items in the rendering's drop-down.</summary>
 		internal virtual void Fill()
 		{
-			var d = T as ToolStripDropDownItem;
+			var d = Rendering as ToolStripDropDownItem;
 			if (d == null) return;
 			d.DropDownItems.Clear();
 			foreach (BaseItem i in SubItems) i.RenderInto(d.DropDownItems, true);
@@ -133,12 +133,12 @@ namespace DevComponents.DotNetBar
 		/// <summary>Asks the owner to lay its items out again when this item needs another rendering.</summary>
 		internal void Restructure(bool always = false)
 		{
-			if (T != null && (always || KindFor(_menu) != _kind) && Owner != null) Owner.Changed();
+			if (Rendering != null && (always || KindFor(_inMenu) != _kind) && Owner != null) Owner.Changed();
 		}
 		void ItemsChanged()
 		{
 			Restructure();
-			if (T != null) Fill();
+			if (Rendering != null) Fill();
 		}
 	}
 
@@ -151,17 +151,17 @@ namespace DevComponents.DotNetBar
 		public ButtonItem() { }
 		public ButtonItem(string name, string text) { Name = name; Text = text; }
 
-		public bool AutoExpandOnClick { get { return G(false); } set { S(value); Restructure(); } }
-		public eButtonStyle ButtonStyle { get { return G<eButtonStyle>(); } set { S(value); } }
-		public bool Checked { get { return G(false); } set { S(value); } }
-		public Size FixedSize { get { return G<Size>(); } set { S(value); } }
-		public bool FontBold { get { return G(false); } set { S(value); } }
-		public Image Image { get { return G<Image>(); } set { S(value); } }
-		public Size ImageFixedSize { get { return G<Size>(); } set { S(value); } }
-		public eImagePosition ImagePosition { get { return G<eImagePosition>(); } set { S(value); } }
-		public eItemAlignment ItemAlignment { get { return G<eItemAlignment>(); } set { S(value); } }
-		public ePopupSide PopupSide { get { return G<ePopupSide>(); } set { S(value); } }
-		public bool ShowSubItems { get { return G(true); } set { S(value); } }
+		public bool AutoExpandOnClick { get { return Get(false); } set { Set(value); Restructure(); } }
+		public eButtonStyle ButtonStyle { get { return Get<eButtonStyle>(); } set { Set(value); } }
+		public bool Checked { get { return Get(false); } set { Set(value); } }
+		public Size FixedSize { get { return Get<Size>(); } set { Set(value); } }
+		public bool FontBold { get { return Get(false); } set { Set(value); } }
+		public Image Image { get { return Get<Image>(); } set { Set(value); } }
+		public Size ImageFixedSize { get { return Get<Size>(); } set { Set(value); } }
+		public eImagePosition ImagePosition { get { return Get<eImagePosition>(); } set { Set(value); } }
+		public eItemAlignment ItemAlignment { get { return Get<eItemAlignment>(); } set { Set(value); } }
+		public ePopupSide PopupSide { get { return Get<ePopupSide>(); } set { Set(value); } }
+		public bool ShowSubItems { get { return Get(true); } set { Set(value); } }
 		public eButtonColor ColorTable { get; set; }
 		public Cursor Cursor { get; set; }
 		public eButtonImageListSelection ImageListSizeSelection { get; set; }
@@ -174,7 +174,7 @@ namespace DevComponents.DotNetBar
 
 		internal override int KindFor(bool menu)
 		{
-			return menu ? 1 : AutoExpandOnClick ? 2 : SubItems.L.Count > 0 ? 3 : 0;
+			return menu ? 1 : AutoExpandOnClick ? 2 : SubItems.List.Count > 0 ? 3 : 0;
 		}
 		internal override ToolStripItem Create(int kind)
 		{
@@ -258,11 +258,11 @@ namespace DevComponents.DotNetBar
 	/// <summary>Lays its items out in a row, or in a column when vertical, inside a strip of its own.</summary>
 	public class ItemContainer : BaseItem
 	{
-		ItemStrip _s;
+		ItemStrip _strip;
 		public ItemContainer() { BackgroundStyle = new ElementStyle(); }
 		public ElementStyle BackgroundStyle { get; private set; }
-		public eOrientation LayoutOrientation { get { return G<eOrientation>(); } set { S(value); } }
-		public Size MinimumSize { get { return G<Size>(); } set { S(value); } }
+		public eOrientation LayoutOrientation { get { return Get<eOrientation>(); } set { Set(value); } }
+		public Size MinimumSize { get { return Get<Size>(); } set { Set(value); } }
 		public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
 		public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
 		public int ItemSpacing { get; set; }
@@ -271,17 +271,17 @@ namespace DevComponents.DotNetBar
 
 		internal override ToolStripItem Create(int kind)
 		{
-			_s = new ItemStrip(SubItems);
-			return new ToolStripControlHost(_s) { Margin = Padding.Empty };
+			_strip = new ItemStrip(SubItems);
+			return new ToolStripControlHost(_strip) { Margin = Padding.Empty };
 		}
 		internal override void SyncTo(ToolStripItem t)
 		{
 			base.SyncTo(t);
-			_s.LayoutStyle = LayoutOrientation == eOrientation.Vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow;
-			_s.MinimumSize = MinimumSize;
-			_s.Fit();
+			_strip.LayoutStyle = LayoutOrientation == eOrientation.Vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow;
+			_strip.MinimumSize = MinimumSize;
+			_strip.Fit();
 		}
-		internal override void Fill() { _s.Fill(); }
+		internal override void Fill() { _strip.Fill(); }
 	}
 
 	/// <summary>A container of items shown as a gallery.</summary>
@@ -294,16 +294,16 @@ namespace DevComponents.DotNetBar
 	/// <summary>A text, divider or spacer.</summary>
 	public class LabelItem : BaseItem
 	{
-		public Color BackColor { get { return G<Color>(); } set { S(value); } }
-		public Color ForeColor { get { return G<Color>(); } set { S(value); } }
-		public Font Font { get { return G<Font>(); } set { S(value); } }
-		public eBorderSide BorderSide { get { return G<eBorderSide>(); } set { S(value); } }
-		public eBorderType BorderType { get { return G<eBorderType>(); } set { S(value); } }
-		public int PaddingBottom { get { return G(0); } set { S(value); } }
-		public int PaddingLeft { get { return G(0); } set { S(value); } }
-		public int PaddingTop { get { return G(0); } set { S(value); } }
-		public StringAlignment TextAlignment { get { return G<StringAlignment>(); } set { S(value); } }
-		public int Width { get { return G(0); } set { S(value); } }
+		public Color BackColor { get { return Get<Color>(); } set { Set(value); } }
+		public Color ForeColor { get { return Get<Color>(); } set { Set(value); } }
+		public Font Font { get { return Get<Font>(); } set { Set(value); } }
+		public eBorderSide BorderSide { get { return Get<eBorderSide>(); } set { Set(value); } }
+		public eBorderType BorderType { get { return Get<eBorderType>(); } set { Set(value); } }
+		public int PaddingBottom { get { return Get(0); } set { Set(value); } }
+		public int PaddingLeft { get { return Get(0); } set { Set(value); } }
+		public int PaddingTop { get { return Get(0); } set { Set(value); } }
+		public StringAlignment TextAlignment { get { return Get<StringAlignment>(); } set { Set(value); } }
+		public int Width { get { return Get(0); } set { Set(value); } }
 		public Color SingleLineColor { get; set; }
 
 		internal override ToolStripItem Create(int kind) { return new ToolStripStatusLabel(); }
@@ -325,12 +325,12 @@ namespace DevComponents.DotNetBar
 	/// <summary>A check box in a bar.</summary>
 	public class CheckBoxItem : BaseItem
 	{
-		readonly CheckBox _c = new CheckBox { BackColor = Color.Transparent };
-		public CheckBoxItem() { _c.CheckedChanged += (s, e) => { if (CheckedChanged != null) CheckedChanged(this, e); }; }
-		public bool Checked { get { return _c.Checked; } set { _c.Checked = value; } }
+		readonly CheckBox _checkBox = new CheckBox { BackColor = Color.Transparent };
+		public CheckBoxItem() { _checkBox.CheckedChanged += (s, e) => { if (CheckedChanged != null) CheckedChanged(this, e); }; }
+		public bool Checked { get { return _checkBox.Checked; } set { _checkBox.Checked = value; } }
 		public event EventHandler CheckedChanged;
-		internal override ToolStripItem Create(int kind) { return new ToolStripControlHost(_c); }
-		internal override void SyncTo(ToolStripItem t) { base.SyncTo(t); _c.Text = Text; _c.Size = _c.GetPreferredSize(Size.Empty); }
+		internal override ToolStripItem Create(int kind) { return new ToolStripControlHost(_checkBox); }
+		internal override void SyncTo(ToolStripItem t) { base.SyncTo(t); _checkBox.Text = Text; _checkBox.Size = _checkBox.GetPreferredSize(Size.Empty); }
 	}
 
 	/// <summary>A drop-down list in a bar, after its caption.</summary>
@@ -339,7 +339,7 @@ namespace DevComponents.DotNetBar
 		readonly ComboBox _cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
 		readonly ToolStripLabel _cap = new ToolStripLabel();
 		public ComboBoxItem() { _cb.SelectedIndexChanged += (s, e) => { if (SelectedIndexChanged != null) SelectedIndexChanged(this, e); }; }
-		public bool AlwaysShowCaption { get { return G(false); } set { S(value); } }
+		public bool AlwaysShowCaption { get { return Get(false); } set { Set(value); } }
 		public int ComboWidth { get { return _cb.Width; } set { _cb.Width = value; } }
 		public int DropDownHeight { get { return _cb.DropDownHeight; } set { _cb.DropDownHeight = value; } }
 		public ComboBox.ObjectCollection Items { get { return _cb.Items; } }
@@ -363,14 +363,14 @@ namespace DevComponents.DotNetBar
 	/// <summary>Hosts a control among the items of a bar.</summary>
 	public class ControlContainerItem : BaseItem
 	{
-		Control _c;
-		public Control Control { get { return _c; } set { _c = value; Restructure(); } }
+		Control _control;
+		public Control Control { get { return _control; } set { _control = value; Restructure(); } }
 		public bool AllowItemResize { get; set; }
 		public eMenuVisibility MenuVisibility { get; set; }
-		internal override int KindFor(bool menu) { return _c == null ? 0 : 1; }
+		internal override int KindFor(bool menu) { return _control == null ? 0 : 1; }
 		/// <summary>Leaves the hosted control's own settings (Enabled, Text) alone.</summary>
 		internal override void SyncTo(ToolStripItem t) { t.Available = Visible; }
-		internal override ToolStripItem Create(int kind) { return kind == 0 ? (ToolStripItem)new ToolStripLabel() : new ToolStripControlHost(_c); }
+		internal override ToolStripItem Create(int kind) { return kind == 0 ? (ToolStripItem)new ToolStripLabel() : new ToolStripControlHost(_control); }
 	}
 
 	/// <summary>

@@ -23,7 +23,7 @@ namespace DevComponents.DotNetBar
 		readonly RibbonStrip _strip;
 		RibbonTabItem _sel;
 		bool _exp = true;
-		int _h;
+		int _expandedHeight;
 		string _qat;
 		eOffice2007ColorScheme _scheme;
 
@@ -75,8 +75,8 @@ namespace DevComponents.DotNetBar
 			{
 				if (_exp == value) return;
 				_exp = value;
-				if (value) Height = _h;
-				else { _h = Height; Height = _strip.Height; }
+				if (value) Height = _expandedHeight;
+				else { _expandedHeight = Height; Height = _strip.Height; }
 				ShowPanel();
 			}
 		}
@@ -106,9 +106,9 @@ namespace DevComponents.DotNetBar
 			c.Clear();
 			foreach (BaseItem i in QuickToolbarItems) i.RenderInto(c, false);
 			foreach (RibbonTabItem t in Items) { t.Ribbon = this; t.RenderInto(c, false); }
-			if (_sel == null || !Items.L.Contains(_sel))
+			if (_sel == null || !Items.List.Contains(_sel))
 			{
-				var tabs = Items.L.Cast<RibbonTabItem>();
+				var tabs = Items.List.Cast<RibbonTabItem>();
 				SelectedRibbonTabItem = tabs.FirstOrDefault(t => t.Checked) ?? tabs.FirstOrDefault();
 			}
 		}
@@ -125,16 +125,16 @@ namespace DevComponents.DotNetBar
 	/// <summary>The tab strip of a ribbon; its Items are the ribbon's tabs.</summary>
 	public class RibbonStrip : ToolStrip
 	{
-		readonly RibbonControl _r;
-		internal RibbonStrip(RibbonControl r)
+		readonly RibbonControl _ribbon;
+		internal RibbonStrip(RibbonControl ribbon)
 		{
-			_r = r;
+			_ribbon = ribbon;
 			Dock = DockStyle.Top;
 			GripStyle = ToolStripGripStyle.Hidden;
 			Renderer = ItemStrip.Flat;
 			Padding = new Padding(2);
 		}
-		public new SubItemsCollection Items { get { return _r.Items; } }
+		public new SubItemsCollection Items { get { return _ribbon.Items; } }
 	}
 
 	/// <summary>The page of a ribbon tab; holds ribbon bars (docked left) or other controls.</summary>
@@ -148,14 +148,14 @@ namespace DevComponents.DotNetBar
 	/// <summary>A group of items on a ribbon panel, with its Text as caption below them.</summary>
 	public class RibbonBar : Control
 	{
-		const int Cap = 17;
-		readonly ItemStrip _s;
+		const int CaptionHeight = 17;
+		readonly ItemStrip _strip;
 
 		public RibbonBar()
 		{
-			Items = new SubItemsCollection(() => _s.Fill());
-			_s = new ItemStrip(Items) { Location = new Point(2, 2), AutoSize = false };
-			Controls.Add(_s);
+			Items = new SubItemsCollection(() => _strip.Fill());
+			_strip = new ItemStrip(Items) { Location = new Point(2, 2), AutoSize = false };
+			Controls.Add(_strip);
 			Dock = DockStyle.Left;
 			SetStyle(ControlStyles.ResizeRedraw, true);
 		}
@@ -169,8 +169,8 @@ namespace DevComponents.DotNetBar
 		/// <summary>Sizes the strip to its items and the bar to the strip and its caption.</summary>
 		protected override void OnLayout(LayoutEventArgs e)
 		{
-			Size p = _s.GetPreferredSize(Size.Empty);
-			_s.Size = new Size(p.Width, Math.Max(p.Height, Height - Cap - 4));
+			Size p = _strip.GetPreferredSize(Size.Empty);
+			_strip.Size = new Size(p.Width, Math.Max(p.Height, Height - CaptionHeight - 4));
 			int w = Math.Max(p.Width, TextRenderer.MeasureText(Text, Font).Width + 6) + 6;
 			if (Width != w) Width = w;
 			base.OnLayout(e);
@@ -178,7 +178,7 @@ namespace DevComponents.DotNetBar
 		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); PerformLayout(); }
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			var r = new Rectangle(0, Height - Cap, Width - 1, Cap);
+			var r = new Rectangle(0, Height - CaptionHeight, Width - 1, CaptionHeight);
 			using (var b = new SolidBrush(Color.FromArgb(40, 21, 66, 139))) e.Graphics.FillRectangle(b, r);
 			TextRenderer.DrawText(e.Graphics, Text, Font, r, Color.FromArgb(21, 66, 139), TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 			e.Graphics.DrawLine(Pens.LightSteelBlue, Width - 1, 2, Width - 1, Height - 2);
@@ -188,12 +188,12 @@ namespace DevComponents.DotNetBar
 	/// <summary>A bar of items across a window (the status bar); Stretch items take the width left over.</summary>
 	public class Bar : Control, ISupportInitialize
 	{
-		readonly ItemStrip _s;
+		readonly ItemStrip _strip;
 		public Bar()
 		{
-			Items = new SubItemsCollection(() => _s.Fill());
-			_s = new ItemStrip(Items) { Dock = DockStyle.Fill, AutoSize = false };
-			Controls.Add(_s);
+			Items = new SubItemsCollection(() => _strip.Fill());
+			_strip = new ItemStrip(Items) { Dock = DockStyle.Fill, AutoSize = false };
+			Controls.Add(_strip);
 			Height = 26;
 			BackColor = Color.FromArgb(191, 219, 255);
 		}

@@ -113,7 +113,7 @@ namespace DevComponents.DotNetBar
 			var k = c as Control;
 			var b = c as BaseItem;
 			if (k != null) { k.MouseEnter += enter; k.MouseLeave += leave; k.MouseDown += down; }
-			else if (b != null) { b.Hover += enter; b.MouseLeave += leave; b.MouseDown += down; b.Super = true; b.Sync(); }
+			else if (b != null) { b.Hover += enter; b.MouseLeave += leave; b.MouseDown += down; b.HasSuperTooltip = true; b.Sync(); }
 		}
 
 		void Enter(object c)
@@ -142,11 +142,11 @@ namespace DevComponents.DotNetBar
 		/// <summary>The borderless popup window that draws the tooltip.</summary>
 		class Tip : Control
 		{
-			readonly SuperTooltip _o;
-			SuperTooltipInfo _i;
-			internal Tip(SuperTooltip o)
+			readonly SuperTooltip _owner;
+			SuperTooltipInfo _info;
+			internal Tip(SuperTooltip owner)
 			{
-				_o = o;
+				_owner = owner;
 				SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 				BackColor = Color.FromArgb(250, 250, 255);
 				ForeColor = Color.FromArgb(60, 60, 60);
@@ -155,12 +155,12 @@ namespace DevComponents.DotNetBar
 			{
 				get { var p = base.CreateParams; p.Style = unchecked((int)0x80000000); p.ExStyle = 0x88; p.Parent = IntPtr.Zero; return p; }
 			}
-			internal void Open(SuperTooltipInfo i)
+			internal void Open(SuperTooltipInfo info)
 			{
-				_i = i;
-				Size s = i.CustomSize;
+				_info = info;
+				Size s = info.CustomSize;
 				if (s.IsEmpty) using (var g = CreateGraphics()) s = Lay(g, false);
-				s = new Size(Math.Max(s.Width, _o.MinimumTooltipSize.Width), Math.Max(s.Height, _o.MinimumTooltipSize.Height));
+				s = new Size(Math.Max(s.Width, _owner.MinimumTooltipSize.Width), Math.Max(s.Height, _owner.MinimumTooltipSize.Height));
 				Point p = Cursor.Position;
 				Rectangle w = Screen.FromPoint(p).WorkingArea;
 				p = new Point(Math.Max(w.Left, Math.Min(p.X, w.Right - s.Width)), p.Y + 20 + s.Height > w.Bottom ? p.Y - s.Height - 4 : p.Y + 20);
@@ -171,27 +171,27 @@ namespace DevComponents.DotNetBar
 			protected override void OnPaint(PaintEventArgs e)
 			{
 				e.Graphics.DrawRectangle(Pens.SteelBlue, 0, 0, Width - 1, Height - 1);
-				if (_i != null) Lay(e.Graphics, true);
+				if (_info != null) Lay(e.Graphics, true);
 			}
 			/// <summary>Measures or draws the header, the body (markup tags dropped) and the footer.</summary>
 			Size Lay(Graphics g, bool draw)
 			{
-				Font f = _o.DefaultFont ?? Font;
+				Font f = _owner.DefaultFont ?? Font;
 				int y = 6, w = 0;
 				using (var bold = new Font(f, FontStyle.Bold))
 				{
-					bool head = !string.IsNullOrEmpty(_i.HeaderText);
-					y = Part(g, _i.HeaderText, bold, 6, y, draw, ref w);
-					string body = Regex.Replace(Regex.Replace(_i.BodyText ?? "", @"<br\s*/?>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", "");
+					bool head = !string.IsNullOrEmpty(_info.HeaderText);
+					y = Part(g, _info.HeaderText, bold, 6, y, draw, ref w);
+					string body = Regex.Replace(Regex.Replace(_info.BodyText ?? "", @"<br\s*/?>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", "");
 					y = Part(g, body, f, head ? 14 : 6, y, draw, ref w);
-					Image im = _i.FooterImage;
-					if (!string.IsNullOrEmpty(_i.FooterText) || im != null)
+					Image im = _info.FooterImage;
+					if (!string.IsNullOrEmpty(_info.FooterText) || im != null)
 					{
 						if (draw) g.DrawLine(Pens.LightSteelBlue, 4, y, Width - 5, y);
 						y += 4;
 						int x = 6;
 						if (im != null) { if (draw) g.DrawImage(im, x, y, im.Width, im.Height); x += im.Width + 4; }
-						y = Math.Max(Part(g, _i.FooterText, bold, x, y, draw, ref w), y + (im == null ? 0 : im.Height + 4));
+						y = Math.Max(Part(g, _info.FooterText, bold, x, y, draw, ref w), y + (im == null ? 0 : im.Height + 4));
 					}
 				}
 				return new Size(w + 8, y + 2);
@@ -199,9 +199,9 @@ namespace DevComponents.DotNetBar
 			int Part(Graphics g, string s, Font f, int x, int y, bool draw, ref int w)
 			{
 				if (string.IsNullOrEmpty(s) || s.Trim().Length == 0) return y;
-				const TextFormatFlags F = TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix;
-				Size z = TextRenderer.MeasureText(g, s, f, new Size(300, 0), F);
-				if (draw) TextRenderer.DrawText(g, s, f, new Rectangle(x, y, Width - x - 4, z.Height), ForeColor, F);
+				const TextFormatFlags Flags = TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix;
+				Size z = TextRenderer.MeasureText(g, s, f, new Size(300, 0), Flags);
+				if (draw) TextRenderer.DrawText(g, s, f, new Rectangle(x, y, Width - x - 4, z.Height), ForeColor, Flags);
 				w = Math.Max(w, x + z.Width);
 				return y + z.Height + 4;
 			}
@@ -211,8 +211,8 @@ namespace DevComponents.DotNetBar
 	/// <summary>Style colours of the Office 2007 blue scheme, by scheme part.</summary>
 	static class Scheme
 	{
-		static readonly int[] P = { 0, 0x6593CF, 0x15428B, 0x15428B, 0xE3EFFF, 0xE3EFFF, 0xAFD2FF, 0xFE8E4B, 0x5987D6, 0x002D96, 0xFFCF8B, 0x6593CF };
-		internal static Color Part(eColorSchemePart p) { return p == eColorSchemePart.None ? Color.Empty : Color.FromArgb(255, Color.FromArgb(P[(int)p])); }
+		static readonly int[] Rgb = { 0, 0x6593CF, 0x15428B, 0x15428B, 0xE3EFFF, 0xE3EFFF, 0xAFD2FF, 0xFE8E4B, 0x5987D6, 0x002D96, 0xFFCF8B, 0x6593CF };
+		internal static Color Part(eColorSchemePart p) { return p == eColorSchemePart.None ? Color.Empty : Color.FromArgb(255, Color.FromArgb(Rgb[(int)p])); }
 	}
 
 	/// <summary>How buttons and items show their image.</summary>
