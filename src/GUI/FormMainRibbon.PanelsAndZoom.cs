@@ -257,26 +257,26 @@ namespace Ixrorio.GUI {
 		private void InitZoomTimer()
 		{
 			_zoomTimer = new System.Windows.Forms.Timer();
-			_zoomTimer.Tick += new EventHandler(_timer_Tick);
+			_zoomTimer.Tick += new EventHandler(_zoomTimer_Tick);
 			_zoomTimer.Interval = 100;
 
             // Event handlers for zooming.
             BI_ZoomIn.MouseUp += StopTimer_EventHandler;
             BI_ZoomIn.MouseLeave += StopTimer_EventHandler;
-            BI_ZoomIn.MouseDown += ToolStripZoomIn_MouseDown;
+            BI_ZoomIn.MouseDown += BI_ZoomIn_MouseDown;
             BI_ZoomOut.MouseUp += StopTimer_EventHandler;
             BI_ZoomOut.MouseLeave += StopTimer_EventHandler;
-            BI_ZoomOut.MouseDown += ToolStripZoomOut_MouseDown;
+            BI_ZoomOut.MouseDown += BI_ZoomOut_MouseDown;
 
 		}
 
-		private void ToolStripZoomIn_MouseDown(object sender, MouseEventArgs e)
+		private void BI_ZoomIn_MouseDown(object sender, MouseEventArgs e)
 		{
 			StartTimer(1);
 		}
 
 
-		private void ToolStripZoomOut_MouseDown(object sender, MouseEventArgs e)
+		private void BI_ZoomOut_MouseDown(object sender, MouseEventArgs e)
 		{
 			StartTimer(-1);
 		}
@@ -302,7 +302,7 @@ namespace Ixrorio.GUI {
 		/// fourth tick (400 ms &gt; 300). A quick click therefore never zooms; only a held button
 		/// does, at 1.5 per tick after that.
 		/// </summary>
-		private void _timer_Tick(object sender, EventArgs e)
+		private void _zoomTimer_Tick(object sender, EventArgs e)
 		{
 			_zoomTime += _zoomTimer.Interval;
 			// Do not respond immediately, because this would mean that zooming would
@@ -380,7 +380,7 @@ namespace Ixrorio.GUI {
 			this.zoomValue = this.TBar_Zoom.Value;
 		}
 
-		private void TrackBarZoom_Scroll(object sender, EventArgs e)
+		private void TBar_Zoom_Scroll(object sender, EventArgs e)
 		{
 			_settingTrackBarZoom = true;
 			if (this.App.CurrentView != null)
@@ -617,8 +617,7 @@ namespace Ixrorio.GUI {
         /// </summary>
         private void SetPanelLeftColumns(int delta)
         {
-            int oneColumnWidth = ONE_COLUMN_WIDTH;
-            int newColumns = Math.Max(1, P_Left.Width / oneColumnWidth + delta);
+            int newColumns = Math.Max(1, P_Left.Width / ONE_COLUMN_WIDTH + delta);
             P_Left.Width = GetWidthToFitColumns(newColumns);
             FocusCanvasControl();
         }
@@ -637,8 +636,7 @@ namespace Ixrorio.GUI {
         /// </summary>
         private int GetWidthToFitColumns(int columns)
         {
-            int oneColumnWidth = ONE_COLUMN_WIDTH;
-            return columns * oneColumnWidth + 30 + 2 * columns;
+            return columns * ONE_COLUMN_WIDTH + 30 + 2 * columns;
         }
 
         public void SetPanelLeft_Width_ToFitColumns(int columns)
@@ -932,7 +930,7 @@ namespace Ixrorio.GUI {
             DevComponents.DotNetBar.ItemContainer ic, int index)
         {
             DevComponents.DotNetBar.ItemContainer ic2 = ic;
-            if (index % 6 == 0)
+            if (index % ITEMS_PER_ROW == 0)
             {
                 ic2 = new DevComponents.DotNetBar.ItemContainer();
                 ChangeBoxButton.SubItems.Add(ic2);

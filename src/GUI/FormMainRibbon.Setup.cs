@@ -552,10 +552,10 @@ namespace Ixrorio.GUI
 
         public void ShowImageExportWizard()
         {
-            ImageWizard wizro = new ImageWizard(App);
+            ImageWizard wizard = new ImageWizard(App);
             // It ends by hiding itself, after which Mono enables the windows ShowDialog disabled only for a dialog closed with a result.
-            wizro.FormClosing += delegate { if (wizro.DialogResult == DialogResult.None) wizro.DialogResult = DialogResult.Cancel; };
-            wizro.ShowDialog();
+            wizard.FormClosing += delegate { if (wizard.DialogResult == DialogResult.None) wizard.DialogResult = DialogResult.Cancel; };
+            wizard.ShowDialog();
         }
 
         public virtual void ShowWebBundleExportWizard()
@@ -586,9 +586,9 @@ namespace Ixrorio.GUI
 
         private void FormMainRibbon_CreateCustomSpellCheckingDialog(object sender, CreateSpellCheckDialogEventArgs e)
         {
-            SpellChecker iswiDlg = new SpellChecker();
-            iswiDlg.Icon = this.Icon;
-            e.Dialog = iswiDlg;
+            SpellChecker spellCheckDialog = new SpellChecker();
+            spellCheckDialog.Icon = this.Icon;
+            e.Dialog = spellCheckDialog;
         }
 
         #region Drag Drop

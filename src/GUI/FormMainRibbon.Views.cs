@@ -16,7 +16,7 @@ namespace Ixrorio.GUI
 			P_View.Controls.Add(control);
 			((MasterApp)App).CurrentView = view;
 			// The canvas takes templates itself and passes a dropped document on to its DragDrop.
-			control.DragDrop += al;
+			control.DragDrop += ViewControl_DragDrop;
 			AddAppKeyEventHandlers(control);
 			if (view is FernView)
 			{

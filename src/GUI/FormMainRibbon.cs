@@ -136,7 +136,7 @@ namespace Ixrorio.GUI
 			// The path is only stored here. Init itself never opens it.
 			PathToOpen = path;
 			
-			// App must exist before the event subscriptions below, before the casts to IAppBase,
+			// App must exist before the event subscriptions below, before the reads of its services,
 			// and before Preferences is read. Preferences requires a non-null App, so this line
 			// must stay ahead of all of them.
 			App = CreateMasterApp(windowManager);
@@ -166,7 +166,7 @@ namespace Ixrorio.GUI
 			// The home page is found under the startup folder, inside the document type's resource
 			// folder, at Templates\home.html. For example, "<startup>\<resource folder>\" combined
 			// with "Templates\home.html".
-			OutputPanel.BrowserHomePage = Services.GetUriFromPath(Constants.GetLocalizedPath(Constants.DIR_STARTUP + "\\" + ((IAppBase) App).InstanceServices.DocumentType.ResourceFolderName + "\\", "Templates\\home.html"));
+			OutputPanel.BrowserHomePage = Services.GetUriFromPath(Constants.GetLocalizedPath(Constants.DIR_STARTUP + "\\" + App.InstanceServices.DocumentType.ResourceFolderName + "\\", "Templates\\home.html"));
 			
 			L_RightPanelTitle.BackColor = Color.Transparent;
 			
@@ -263,8 +263,8 @@ namespace Ixrorio.GUI
 			if (ChangeBoxButton != null)
 			    ChangeBoxButton.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(BI_ChangeBox_PopupOpen);
 
-			((IAppBase) App).InstanceServices.DocumentType.TemplateManager.GroupReloaded += new GroupReloadedEventHandler(TemplateManager_GroupReloaded);
-			((IAppBase) App).InstanceServices.DocumentType.TemplateManager.AllGroupsReloaded += new EventHandler(TemplateManager_AllGroupsReloaded);
+			App.InstanceServices.DocumentType.TemplateManager.GroupReloaded += new GroupReloadedEventHandler(TemplateManager_GroupReloaded);
+			App.InstanceServices.DocumentType.TemplateManager.AllGroupsReloaded += new EventHandler(TemplateManager_AllGroupsReloaded);
 		}
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace Ixrorio.GUI
 			{
 				DBC.Require(App != null);
 
-				return ((IAppBase) App).InstanceManager.UserPreferences;
+				return App.InstanceManager.UserPreferences;
 			}
 		}
 

@@ -1698,7 +1698,7 @@ namespace Ixrorio.GUI {
             this.helpProvider.SetShowHelp(this.TBar_Zoom, ((bool)(resources.GetObject("TBar_Zoom.ShowHelp"))));
             this.TBar_Zoom.TickFrequency = 100;
             this.TBar_Zoom.TickStyle = System.Windows.Forms.TickStyle.None;
-            this.TBar_Zoom.Scroll += new System.EventHandler(this.TrackBarZoom_Scroll);
+            this.TBar_Zoom.Scroll += new System.EventHandler(this.TBar_Zoom_Scroll);
             // 
             // BI_ShowPanelLeft
             // 

@@ -35,7 +35,7 @@ namespace Ixrorio.GUI
     }
 
     #endregion
-    private void al(object sender, System.Windows.Forms.DragEventArgs e) {
+    private void ViewControl_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) {
       On_DragDrop(sender, e);
     }
 
