@@ -60,82 +60,82 @@ namespace Ixrorio.Actions
 			// File
 			NewDocument = A("New", null, "Starts a new, empty document.", C | Keys.N, p => _app.NewDocument());
 			Open = A("Open...", R.folder, "Opens a document.", C | Keys.O, p => _app.InteractiveOpen(null, false));
-			OpenInNewWindow = A("Open in New Window...", R.window, "Opens a document in a new window.", 0, p => _app.InteractiveOpen(null, true));
+			OpenInNewWindow = A("Open in New Window...", R.window, "Opens a document in a new window.", Keys.None, p => _app.InteractiveOpen(null, true));
 			Save = A("Save", R.disk_blue, "Saves the document.", C | Keys.S, p => _app.Save());
 			SaveAs = A("Save As...", R.diskdrive, "Saves the document under another name.", Keys.F12, p => _app.SaveAs());
 			Print = V("Print...", R.printer_large, "Prints the workspace or the current map.", C | Keys.P, v => v.Print(), v => v.CanPrint);
 			Close = A("Close", null, "Closes this window.", C | Keys.W, p => _gui.InteractiveExit());
-			Exit = A("Exit", null, "Closes every window.", 0, p => ExitAll());
+			Exit = A("Exit", null, "Closes every window.", Keys.None, p => ExitAll());
 
 			// Edit
 			Undo = A("Undo", R.undo1, "Takes back the last change.", C | Keys.Z, p => cm.Undo(), () => cm.CanUndo);
 			Redo = A("Redo", R.redo2, "Makes the last change taken back again.", C | Keys.Y, p => cm.Redo(), () => cm.CanRedo);
-			Cut = V("Cut Branch", R.cut, "Moves the selected box and the boxes below it to the clipboard.", 0, v => v.Cut(), v => v.CanCut);
+			Cut = V("Cut Branch", R.cut, "Moves the selected box and the boxes below it to the clipboard.", Keys.None, v => v.Cut(), v => v.CanCut);
 			CutSelection = V("Cut", R.cut1, "Moves the selected text or box to the clipboard.", C | Keys.X, v => v.CutSelection(), v => v.InEditMode || v.CanCut);
-			Copy = V("Copy Branch", R.copy, "Copies the selected box and the boxes below it.", 0, v => v.Copy(), v => v.CanCopy);
+			Copy = V("Copy Branch", R.copy, "Copies the selected box and the boxes below it.", Keys.None, v => v.Copy(), v => v.CanCopy);
 			CopySelection = V("Copy", R.copy, "Copies the selected text or box.", C | Keys.C, v => v.CopySelection(), v => v.InEditMode || v.CanCopy);
 			Paste = V("Paste", R.paste1, "Puts the clipboard's boxes under the selected box, or as new maps.", C | Keys.V, v => v.Paste(), v => v.InEditMode || v.CanPaste);
-			PasteBelow = V("Paste Below", R.paste1, "Puts the clipboard's boxes after the selected box.", 0, v => v.PasteBelow(), v => v.CanPasteBelow);
-			Delete = V("Delete Branch", R.delete_icon, "Deletes the selected box and the boxes below it.", 0, v => v.Delete(), v => v.CanDelete);
-			DeleteSelection = V("Delete", R.delete_icon, "Deletes the selected box; the boxes below it move up.", 0, v => v.DeleteSelection(), v => v.CanDelete);
-			DeleteAll = V("Delete All", R.clear_all02c, "Deletes every map.", 0, v => v.DeleteAll(), v => v.CanDeleteAll);
-			Detach = V("Detach from Parent", null, "Makes the selected branch a map of its own.", 0, v => v.Detach(), v => v.CanDetach);
-			TrimCurrentMap = V("Trim", R.trim, "Deletes the empty boxes of the current map.", 0, v => v.TrimCurrentMap(), v => v.CanTrim);
-			AutoTrim = V("Auto Trim", null, "Trims the map each time you finish typing in a box.", 0, v => v.AutoTrim = !v.AutoTrim, null, v => v.AutoTrim);
+			PasteBelow = V("Paste Below", R.paste1, "Puts the clipboard's boxes after the selected box.", Keys.None, v => v.PasteBelow(), v => v.CanPasteBelow);
+			Delete = V("Delete Branch", R.delete_icon, "Deletes the selected box and the boxes below it.", Keys.None, v => v.Delete(), v => v.CanDelete);
+			DeleteSelection = V("Delete", R.delete_icon, "Deletes the selected box; the boxes below it move up.", Keys.None, v => v.DeleteSelection(), v => v.CanDelete);
+			DeleteAll = V("Delete All", R.clear_all02c, "Deletes every map.", Keys.None, v => v.DeleteAll(), v => v.CanDeleteAll);
+			Detach = V("Detach from Parent", null, "Makes the selected branch a map of its own.", Keys.None, v => v.Detach(), v => v.CanDetach);
+			TrimCurrentMap = V("Trim", R.trim, "Deletes the empty boxes of the current map.", Keys.None, v => v.TrimCurrentMap(), v => v.CanTrim);
+			AutoTrim = V("Auto Trim", null, "Trims the map each time you finish typing in a box.", Keys.None, v => v.AutoTrim = !v.AutoTrim, null, v => v.AutoTrim);
 			ShowHyperlinkEditor = V("Hyperlink...", R.Hyperlink, "Links the selected box to a web page or a file.", C | Keys.K, v => _gui.ShowHyperlinkEditor(), v => v.CanChangeBox);
 			CheckSpelling = V("Spelling", R.Spelling, "Checks the spelling of the boxes of the current map.", Keys.F7, v => v.CheckSpelling(), v => v.CanCheckSpelling);
-			LockHeading = V("Lock Text", null, "Locks or unlocks the text of the selected box.", 0, v => v.LockHeading(), v => v.CanLockHeading, v => v.IsHeadingLocked);
-			ChangeBoxTo = A("Change Box", null, "Changes the type of the selected box.", 0, p => CurrentFernView.ChangeBoxTo(((Ixrorio.GUI.ItemOptions)p).Flavor), () => Has(v => v.CanChangeBox));
-			SetTint = A("Tint", null, "Tints the selected box.", 0, null);
-			ToggleWorkspaceLock = V("Reader Mode", null, "Locks the whole workspace against changes, or unlocks it.", 0, v => v.ToggleWorkspaceLock(), null, v => v.IsWorkspaceLocked);
-			InsertImage = V("Insert Image...", R.InsertImage, "Shows an image file in the selected box.", 0, v => v.InsertImage(), v => v.CanChangeBox);
-			SetImageToThumbnail = V("Thumbnail", null, "Shows the box's image small.", 0, v => v.SetImageToThumbnail(), v => v.CanChangeImage, v => v.CanChangeImage && v.SelectedImageDisplay == ImageDisplay.Thumbnail);
-			SetImageToBoxWidth = V("Box Width", null, "Shows the box's image as wide as the box.", 0, v => v.SetImageToBoxWidth(), v => v.CanChangeImage, v => v.CanChangeImage && v.SelectedImageDisplay == ImageDisplay.BoxWidth);
-			ClearNodeImage = V("Remove Image", null, "Removes the selected box's image.", 0, v => v.ClearNodeImage(), v => v.CanChangeImage);
-			CreateNote = V("Note", null, "Adds a note map.", 0, v => v.CreateNote(), v => v.CanNewMap);
-			NewMap = A("New Map", null, "Adds a map whose top box is of that kind.", 0, p => CurrentFernView.NewMap((NodeFlavor)p), () => Has(v => v.CanNewMap));
-			AddNote = V("Add Note", null, "Adds a note to the selected box.", 0, v => v.AddNote(), v => v.CanAddNote);
+			LockHeading = V("Lock Text", null, "Locks or unlocks the text of the selected box.", Keys.None, v => v.LockHeading(), v => v.CanLockHeading, v => v.IsHeadingLocked);
+			ChangeBoxTo = A("Change Box", null, "Changes the type of the selected box.", Keys.None, p => CurrentFernView.ChangeBoxTo(((Ixrorio.GUI.ItemOptions)p).Flavor), () => Has(v => v.CanChangeBox));
+			SetTint = A("Tint", null, "Tints the selected box.", Keys.None, null);
+			ToggleWorkspaceLock = V("Reader Mode", null, "Locks the whole workspace against changes, or unlocks it.", Keys.None, v => v.ToggleWorkspaceLock(), null, v => v.IsWorkspaceLocked);
+			InsertImage = V("Insert Image...", R.InsertImage, "Shows an image file in the selected box.", Keys.None, v => v.InsertImage(), v => v.CanChangeBox);
+			SetImageToThumbnail = V("Thumbnail", null, "Shows the box's image small.", Keys.None, v => v.SetImageToThumbnail(), v => v.CanChangeImage, v => v.CanChangeImage && v.SelectedImageDisplay == ImageDisplay.Thumbnail);
+			SetImageToBoxWidth = V("Box Width", null, "Shows the box's image as wide as the box.", Keys.None, v => v.SetImageToBoxWidth(), v => v.CanChangeImage, v => v.CanChangeImage && v.SelectedImageDisplay == ImageDisplay.BoxWidth);
+			ClearNodeImage = V("Remove Image", null, "Removes the selected box's image.", Keys.None, v => v.ClearNodeImage(), v => v.CanChangeImage);
+			CreateNote = V("Note", null, "Adds a note map.", Keys.None, v => v.CreateNote(), v => v.CanNewMap);
+			NewMap = A("New Map", null, "Adds a map whose top box is of that kind.", Keys.None, p => CurrentFernView.NewMap((NodeFlavor)p), () => Has(v => v.CanNewMap));
+			AddNote = V("Add Note", null, "Adds a note to the selected box.", Keys.None, v => v.AddNote(), v => v.CanAddNote);
 
 			// Pictures
-			CopyAsImage = V("Copy as Image", R.copyasimage, "Copies the selected branch, else the workspace, as a picture.", 0, v => v.CopyAsImage(), v => v.CanPrint);
-			CopyWorkspaceAsImage = V("Copy Workspace as Image", null, "Copies all maps as a picture.", 0, v => v.CopyWorkspaceAsImage(), v => v.CanPrint);
-			CopyMapAsImage = V("Copy Map as Image", null, "Copies the current map as a picture.", 0, v => v.CopyMapAsImage(), v => v.CanPrint);
-			CopyBranchAsImage = V("Copy Branch as Image", null, "Copies the selected branch as a picture.", 0, v => v.CopyBranchAsImage(), v => v.CanCopySelectionAsImage);
-			CopyBoxAsImage = V("Copy Box as Image", null, "Copies the selected box as a picture.", 0, v => v.CopyBoxAsImage(), v => v.CanCopySelectionAsImage);
-			CopyWorkspaceAsBitmap = V("Copy Workspace as Bitmap", null, "Copies all maps as a bitmap.", 0, v => v.CopyWorkspaceAsBitmap(), v => v.CanPrint);
-			CopyMapAsBitmap = V("Copy Map as Bitmap", null, "Copies the current map as a bitmap.", 0, v => v.CopyMapAsBitmap(), v => v.CanPrint);
-			CopyBranchAsBitmap = V("Copy Branch as Bitmap", null, "Copies the selected branch as a bitmap.", 0, v => v.CopyBranchAsBitmap(), v => v.CanCopySelectionAsImage);
-			CopyBoxAsBitmap = V("Copy Box as Bitmap", null, "Copies the selected box as a bitmap.", 0, v => v.CopyBoxAsBitmap(), v => v.CanCopySelectionAsImage);
+			CopyAsImage = V("Copy as Image", R.copyasimage, "Copies the selected branch, else the workspace, as a picture.", Keys.None, v => v.CopyAsImage(), v => v.CanPrint);
+			CopyWorkspaceAsImage = V("Copy Workspace as Image", null, "Copies all maps as a picture.", Keys.None, v => v.CopyWorkspaceAsImage(), v => v.CanPrint);
+			CopyMapAsImage = V("Copy Map as Image", null, "Copies the current map as a picture.", Keys.None, v => v.CopyMapAsImage(), v => v.CanPrint);
+			CopyBranchAsImage = V("Copy Branch as Image", null, "Copies the selected branch as a picture.", Keys.None, v => v.CopyBranchAsImage(), v => v.CanCopySelectionAsImage);
+			CopyBoxAsImage = V("Copy Box as Image", null, "Copies the selected box as a picture.", Keys.None, v => v.CopyBoxAsImage(), v => v.CanCopySelectionAsImage);
+			CopyWorkspaceAsBitmap = V("Copy Workspace as Bitmap", null, "Copies all maps as a bitmap.", Keys.None, v => v.CopyWorkspaceAsBitmap(), v => v.CanPrint);
+			CopyMapAsBitmap = V("Copy Map as Bitmap", null, "Copies the current map as a bitmap.", Keys.None, v => v.CopyMapAsBitmap(), v => v.CanPrint);
+			CopyBranchAsBitmap = V("Copy Branch as Bitmap", null, "Copies the selected branch as a bitmap.", Keys.None, v => v.CopyBranchAsBitmap(), v => v.CanCopySelectionAsImage);
+			CopyBoxAsBitmap = V("Copy Box as Bitmap", null, "Copies the selected box as a bitmap.", Keys.None, v => v.CopyBoxAsBitmap(), v => v.CanCopySelectionAsImage);
 
 			// View
 			ZoomToFitWorkspace = V("Fit Workspace", R.zoom_workspace_icon, "Zooms to show all maps.", C | Keys.D0, v => v.ZoomToFitWorkspace(), v => v.CanZoom);
-			ZoomToFitMap = V("Fit Map", R.zoom_map_icon, "Zooms to show the current map.", 0, v => v.ZoomToFitMap(), v => v.CanZoom);
-			ZoomToFitPage = V("Fit Pages", R.zoom_page_icon, "Zooms to show the pages a print would have.", 0, v => v.ZoomToFitPage(), v => v.CanPrint);
+			ZoomToFitMap = V("Fit Map", R.zoom_map_icon, "Zooms to show the current map.", Keys.None, v => v.ZoomToFitMap(), v => v.CanZoom);
+			ZoomToFitPage = V("Fit Pages", R.zoom_page_icon, "Zooms to show the pages a print would have.", Keys.None, v => v.ZoomToFitPage(), v => v.CanPrint);
 			ZoomStepIn = V("Zoom In", null, "Zooms in a step.", C | Keys.Oemplus, v => v.ZoomStepIn(), v => v.CanZoom);
 			ZoomStepOut = V("Zoom Out", null, "Zooms out a step.", C | Keys.OemMinus, v => v.ZoomStepOut(), v => v.CanZoom);
-			PanUpWithSelection = V("Pan Up", R.arrow_up_blue1, "Moves the view up.", 0, v => v.PanUpWithSelection(), v => v.CanZoom);
-			PanDownWithSelection = V("Pan Down", R.arrow_down_blue2, "Moves the view down.", 0, v => v.PanDownWithSelection(), v => v.CanZoom);
-			PanLeftWithSelection = V("Pan Left", R.nav_left_green1, "Moves the view left.", 0, v => v.PanLeftWithSelection(), v => v.CanZoom);
-			PanRightWithSelection = V("Pan Right", R.nav_right_green1, "Moves the view right.", 0, v => v.PanRightWithSelection(), v => v.CanZoom);
-			NextMap = V("Next Map", R.play_green, "Selects and shows the next map.", 0, v => v.NextMap(), v => v.CanNextMap);
+			PanUpWithSelection = V("Pan Up", R.arrow_up_blue1, "Moves the view up.", Keys.None, v => v.PanUpWithSelection(), v => v.CanZoom);
+			PanDownWithSelection = V("Pan Down", R.arrow_down_blue2, "Moves the view down.", Keys.None, v => v.PanDownWithSelection(), v => v.CanZoom);
+			PanLeftWithSelection = V("Pan Left", R.nav_left_green1, "Moves the view left.", Keys.None, v => v.PanLeftWithSelection(), v => v.CanZoom);
+			PanRightWithSelection = V("Pan Right", R.nav_right_green1, "Moves the view right.", Keys.None, v => v.PanRightWithSelection(), v => v.CanZoom);
+			NextMap = V("Next Map", R.play_green, "Selects and shows the next map.", Keys.None, v => v.NextMap(), v => v.CanNextMap);
 			FullScreenToggle = A("Full Screen", null, "Hides the panels and the ribbon for the most room, or shows them again.", Keys.F11, p => _gui.FullScreenToggle());
 			Find = A("Find", R.find_text, "Finds boxes by their text.", C | Keys.F, p => _gui.ShowFind());
-			SetMapOverviewOn = V("On", null, "Always shows the overview of the workspace.", 0, v => v.SetMapOverviewOn(), null, v => v.Overview == MapOverview.On);
-			SetMapOverviewOff = V("Off", null, "Never shows the overview.", 0, v => v.SetMapOverviewOff(), null, v => v.Overview == MapOverview.Off);
-			SetMapOverviewAuto = V("Auto", null, "Shows the overview when the workspace does not fit.", 0, v => v.SetMapOverviewAuto(), null, v => v.Overview == MapOverview.Auto);
-			ShowHideLockedHeadings = V("Locked Marks", R.locked_headings, "Shows or hides the mark of boxes whose text is locked.", 0, v => v.ShowHideLockedHeadings(), null, v => v.ShowLockedHeadings);
-			ShowMapReferences = V("Map References", null, "Shows or hides the map numbers and box references.", 0, v => v.ShowMapReferences(), null, v => v.MapReferencesShown);
-			ResetUserPreferences = A("Reset Layout", R.preferences_small, "Puts the window, panels and ribbon back as they were at first.", 0, p => ResetPreferences());
+			SetMapOverviewOn = V("On", null, "Always shows the overview of the workspace.", Keys.None, v => v.SetMapOverviewOn(), null, v => v.Overview == MapOverview.On);
+			SetMapOverviewOff = V("Off", null, "Never shows the overview.", Keys.None, v => v.SetMapOverviewOff(), null, v => v.Overview == MapOverview.Off);
+			SetMapOverviewAuto = V("Auto", null, "Shows the overview when the workspace does not fit.", Keys.None, v => v.SetMapOverviewAuto(), null, v => v.Overview == MapOverview.Auto);
+			ShowHideLockedHeadings = V("Locked Marks", R.locked_headings, "Shows or hides the mark of boxes whose text is locked.", Keys.None, v => v.ShowHideLockedHeadings(), null, v => v.ShowLockedHeadings);
+			ShowMapReferences = V("Map References", null, "Shows or hides the map numbers and box references.", Keys.None, v => v.ShowMapReferences(), null, v => v.MapReferencesShown);
+			ResetUserPreferences = A("Reset Layout", R.preferences_small, "Puts the window, panels and ribbon back as they were at first.", Keys.None, p => ResetPreferences());
 
 			// Show and hide, layouts
-			HideChildren = V("Hide Children", null, "Hides the boxes below the selected box.", 0, v => v.HideChildren(), v => v.CanShowHide, v => v.CanShowHide && v.SelectedChildrenDisplay == ChildrenDisplay.Hidden);
-			ShowChildren = V("Show Children", null, "Shows the boxes below the selected box.", 0, v => v.ShowChildren(), v => v.CanShowHide, v => v.CanShowHide && v.SelectedChildrenDisplay == ChildrenDisplay.Shown);
-			FoldChildren = V("Fold Children", null, "Shows the boxes below the selected box small.", 0, v => v.FoldChildren(), v => v.CanShowHide, v => v.CanShowHide && v.SelectedChildrenDisplay == ChildrenDisplay.Folded);
-			ShowNextLevel = V("Show Next Level", null, "Shows one level below the selected box.", 0, v => v.ShowNextLevel(), v => v.CanShowHide);
-			ShowNextTwoLevel = V("Show Next Two Levels", null, "Shows two levels below the selected box.", 0, v => v.ShowNextTwoLevel(), v => v.CanShowHide);
-			ShowNextThreeLevel = V("Show Next Three Levels", null, "Shows three levels below the selected box.", 0, v => v.ShowNextThreeLevel(), v => v.CanShowHide);
-			ShowAll = V("Show All Levels", null, "Shows every box below the selected box.", 0, v => v.ShowAll(), v => v.CanShowHide);
-			Minimize = V("Minimize", null, "Shrinks the selected box, or gives it back its size.", 0, v => v.Minimize(), v => v.CanMinimize, v => v.IsMinimized);
+			HideChildren = V("Hide Children", null, "Hides the boxes below the selected box.", Keys.None, v => v.HideChildren(), v => v.CanShowHide, v => v.CanShowHide && v.SelectedChildrenDisplay == ChildrenDisplay.Hidden);
+			ShowChildren = V("Show Children", null, "Shows the boxes below the selected box.", Keys.None, v => v.ShowChildren(), v => v.CanShowHide, v => v.CanShowHide && v.SelectedChildrenDisplay == ChildrenDisplay.Shown);
+			FoldChildren = V("Fold Children", null, "Shows the boxes below the selected box small.", Keys.None, v => v.FoldChildren(), v => v.CanShowHide, v => v.CanShowHide && v.SelectedChildrenDisplay == ChildrenDisplay.Folded);
+			ShowNextLevel = V("Show Next Level", null, "Shows one level below the selected box.", Keys.None, v => v.ShowNextLevel(), v => v.CanShowHide);
+			ShowNextTwoLevel = V("Show Next Two Levels", null, "Shows two levels below the selected box.", Keys.None, v => v.ShowNextTwoLevel(), v => v.CanShowHide);
+			ShowNextThreeLevel = V("Show Next Three Levels", null, "Shows three levels below the selected box.", Keys.None, v => v.ShowNextThreeLevel(), v => v.CanShowHide);
+			ShowAll = V("Show All Levels", null, "Shows every box below the selected box.", Keys.None, v => v.ShowAll(), v => v.CanShowHide);
+			Minimize = V("Minimize", null, "Shrinks the selected box, or gives it back its size.", Keys.None, v => v.Minimize(), v => v.CanMinimize, v => v.IsMinimized);
 			LayoutNormal = L("Normal", R.show_normal_icon, "Shows the whole map.", MapLayout.Normal, v => v.LayoutNormal());
 			LayoutShowParent = L("Parent", null, "Shows only the selected box and its parent.", MapLayout.ShowParent, v => v.LayoutShowParent());
 			LayoutShowChildren = L("Children", null, "Shows only the selected box and its children.", MapLayout.ShowChildren, v => v.LayoutShowChildren());
@@ -146,44 +146,44 @@ namespace Ixrorio.Actions
 			LayoutCompact = L("Compact", R.show_compress_icon, "Shows the map with narrower boxes and gaps.", MapLayout.Compact, v => v.LayoutCompact());
 
 			// Panels: each toggle is checked while its panel shows.
-			DisplayTemplatePanelToggle = A("Templates", null, "Shows or hides the template panel.", 0, p => _gui.ShowBuildPanel(_leftPanel = !_leftPanel), null, () => _leftPanel);
-			DisplayPanelRightToggle = A("Output", null, "Shows or hides the Explore, Text Outline and Scratchpad panel.", 0, p => _gui.ShowTextPanel(_rightPanel = !_rightPanel), null, () => _rightPanel);
+			DisplayTemplatePanelToggle = A("Templates", null, "Shows or hides the template panel.", Keys.None, p => _gui.ShowBuildPanel(_leftPanel = !_leftPanel), null, () => _leftPanel);
+			DisplayPanelRightToggle = A("Output", null, "Shows or hides the Explore, Text Outline and Scratchpad panel.", Keys.None, p => _gui.ShowTextPanel(_rightPanel = !_rightPanel), null, () => _rightPanel);
 
 			// Background, print and page layout
-			ChooseBackgroundImage = V("Choose Background...", R.folder_image, "Shows an image file behind the maps.", 0, v => v.ChooseBackgroundImage(), v => v.CanChooseBackgroundImage);
-			SetBackgroundImage = V("Background from Selection", R.selection_background_image, "Shows the selected box's image behind the maps.", 0, v => v.SetBackgroundImage(), v => v.CanChangeImage);
-			ClearBackgroundImage = V("Clear Background", null, "Removes the image behind the maps.", 0, v => v.ClearBackgroundImage(), v => v.CanChangeBackgroundImage);
-			SetBackgroundImageVisibility = A("Background Visibility", null, "Fades the image behind the maps.", 0, p => CurrentFernView.SetBackgroundImageVisibility((int)p), () => Has(v => v.CanChangeBackgroundImage));
+			ChooseBackgroundImage = V("Choose Background...", R.folder_image, "Shows an image file behind the maps.", Keys.None, v => v.ChooseBackgroundImage(), v => v.CanChooseBackgroundImage);
+			SetBackgroundImage = V("Background from Selection", R.selection_background_image, "Shows the selected box's image behind the maps.", Keys.None, v => v.SetBackgroundImage(), v => v.CanChangeImage);
+			ClearBackgroundImage = V("Clear Background", null, "Removes the image behind the maps.", Keys.None, v => v.ClearBackgroundImage(), v => v.CanChangeBackgroundImage);
+			SetBackgroundImageVisibility = A("Background Visibility", null, "Fades the image behind the maps.", Keys.None, p => CurrentFernView.SetBackgroundImageVisibility((int)p), () => Has(v => v.CanChangeBackgroundImage));
 			SetBackgroundImageVisibility.ValueOf = () => CurrentFernView == null ? null : (object)CurrentFernView.BackgroundImageVisibility;
-			PrintPageSetup = V("Page Setup...", R.print_setup, "Sets the paper, orientation and margins.", 0, v => v.PrintPageSetup());
-			PrintPagePreviewToggle = V("Show Pages", R.show_page_icon, "Outlines the pages of the print on the canvas.", 0, v => v.PrintPagePreviewToggle(), null, v => v.PagePreview);
-			PrintPortrait = V("Portrait", R.portrait, "Prints on upright pages.", 0, v => v.PrintPortrait(), null, v => !v.IsLandscape);
-			PrintLandscape = V("Landscape", R.landscape, "Prints on wide pages.", 0, v => v.PrintLandscape(), null, v => v.IsLandscape);
-			PrintRangeWorkspace = V("Workspace", R.page_layout_all, "Prints all maps.", 0, v => v.PrintRangeWorkspace(), null, v => !v.PrintsMap);
-			PrintRangeMap = V("Current Map", R.page_layout_map, "Prints only the current map.", 0, v => v.PrintRangeMap(), null, v => v.PrintsMap);
-			PrintSetZoom = A("Print Zoom", null, "Sets the size of the print.", 0, p => CurrentFernView.PrintSetZoom((PrintZoom)p), () => Has(v => true));
+			PrintPageSetup = V("Page Setup...", R.print_setup, "Sets the paper, orientation and margins.", Keys.None, v => v.PrintPageSetup());
+			PrintPagePreviewToggle = V("Show Pages", R.show_page_icon, "Outlines the pages of the print on the canvas.", Keys.None, v => v.PrintPagePreviewToggle(), null, v => v.PagePreview);
+			PrintPortrait = V("Portrait", R.portrait, "Prints on upright pages.", Keys.None, v => v.PrintPortrait(), null, v => !v.IsLandscape);
+			PrintLandscape = V("Landscape", R.landscape, "Prints on wide pages.", Keys.None, v => v.PrintLandscape(), null, v => v.IsLandscape);
+			PrintRangeWorkspace = V("Workspace", R.page_layout_all, "Prints all maps.", Keys.None, v => v.PrintRangeWorkspace(), null, v => !v.PrintsMap);
+			PrintRangeMap = V("Current Map", R.page_layout_map, "Prints only the current map.", Keys.None, v => v.PrintRangeMap(), null, v => v.PrintsMap);
+			PrintSetZoom = A("Print Zoom", null, "Sets the size of the print.", Keys.None, p => CurrentFernView.PrintSetZoom((PrintZoom)p), () => Has(v => true));
 			PrintSetZoom.ValueOf = () => CurrentFernView == null ? null : (object)CurrentFernView.PrintZoom;
-			PrintMultiPageGuides = V("Page Guides", null, "Frames and numbers each page of a print of several pages.", 0, v => v.PrintMultiPageGuides(), null, v => v.MultiPageGuides);
+			PrintMultiPageGuides = V("Page Guides", null, "Frames and numbers each page of a print of several pages.", Keys.None, v => v.PrintMultiPageGuides(), null, v => v.MultiPageGuides);
 
 			// Export
-			ExportAsBundle = V("Export Bundle...", null, "Saves the document with its pictures as a zip, or mails it.", 0, v => _gui.ShowWebBundleExportWizard(), v => v.CanPrint);
-			ExportAsImage = V("Export Image...", R.copyasimage, "Saves the workspace as a picture file.", 0, v => _gui.ShowImageExportWizard(), v => v.CanPrint);
-			ExportAsTextOutline = A("Export Text Outline...", R.text, "Saves the text outline of the maps to a file.", 0, p => SaveTextOutline(), () => SaveTextOutline != null);
+			ExportAsBundle = V("Export Bundle...", null, "Saves the document with its pictures as a zip, or mails it.", Keys.None, v => _gui.ShowWebBundleExportWizard(), v => v.CanPrint);
+			ExportAsImage = V("Export Image...", R.copyasimage, "Saves the workspace as a picture file.", Keys.None, v => _gui.ShowImageExportWizard(), v => v.CanPrint);
+			ExportAsTextOutline = A("Export Text Outline...", R.text, "Saves the text outline of the maps to a file.", Keys.None, p => SaveTextOutline(), () => SaveTextOutline != null);
 
 			// Help and licence
-			ShowWebsiteHome = A("Home Page", R.logo_ixrorio, "Opens the product's web site.", 0, p => ProcessStarter.OpenURL(ProductLinks.HomePage));
+			ShowWebsiteHome = A("Home Page", R.logo_ixrorio, "Opens the product's web site.", Keys.None, p => ProcessStarter.OpenURL(ProductLinks.HomePage));
 			ShowSupportPage = A("Support", R.hSupport_icon2, "Opens the support pages.", Keys.F1, p => ProcessStarter.OpenURL(ProductLinks.SupportPage));
-			ShowFeedbackPage = A("Feedback", R.hFeedback_icon2, "Tells us what you think.", 0, p => ProcessStarter.OpenURL(ProductLinks.FeedbackPage));
-			ShowPurchasePage = A("Purchase", R.hPurchase_icon1, "Buys a licence.", 0, p => ProcessStarter.OpenURL(ProductLinks.PurchasePage));
-			ShowActivationPage = A("Activate", R.hActivate_icon, "Activates your licence.", 0, p => _gui.ShowActivationDialog());
-			ShowAboutBox = A("About", R.about_icon, "Shows the version and licence.", 0, p => OpenAboutBox(), () => OpenAboutBox != null);
-			CheckForLatestVersion = A("Check for Updates", R.irkickflash, "Asks whether a newer version exists.", 0, p => LatestVersionCheckerService.Check(LatestVersionCheckerService.SHOW_IF_LATEST, true));
+			ShowFeedbackPage = A("Feedback", R.hFeedback_icon2, "Tells us what you think.", Keys.None, p => ProcessStarter.OpenURL(ProductLinks.FeedbackPage));
+			ShowPurchasePage = A("Purchase", R.hPurchase_icon1, "Buys a licence.", Keys.None, p => ProcessStarter.OpenURL(ProductLinks.PurchasePage));
+			ShowActivationPage = A("Activate", R.hActivate_icon, "Activates your licence.", Keys.None, p => _gui.ShowActivationDialog());
+			ShowAboutBox = A("About", R.about_icon, "Shows the version and licence.", Keys.None, p => OpenAboutBox(), () => OpenAboutBox != null);
+			CheckForLatestVersion = A("Check for Updates", R.irkickflash, "Asks whether a newer version exists.", Keys.None, p => LatestVersionCheckerService.Check(LatestVersionCheckerService.SHOW_IF_LATEST, true));
 
 			// Output panel
-			ResetScratchpadText = A("Reset", null, "Puts back the scratchpad's first text.", 0, p => _gui.SetScratchpadText(DefaultScratchpadText),
+			ResetScratchpadText = A("Reset", null, "Puts back the scratchpad's first text.", Keys.None, p => _gui.SetScratchpadText(DefaultScratchpadText),
 				() => DefaultScratchpadText != null && _gui.GetScratchpadText() != DefaultScratchpadText);
-			ClearScratchpadText = A("Clear", R.clear_all02c, "Empties the scratchpad.", 0, p => _gui.SetScratchpadText(""));
-			TextOutlineCopyAll = A("Copy All", R.copy, "Copies the whole text outline.", 0, p => CopyTextOutline(), () => CopyTextOutline != null);
+			ClearScratchpadText = A("Clear", R.clear_all02c, "Empties the scratchpad.", Keys.None, p => _gui.SetScratchpadText(""));
+			TextOutlineCopyAll = A("Copy All", R.copy, "Copies the whole text outline.", Keys.None, p => CopyTextOutline(), () => CopyTextOutline != null);
 
 			foreach (FieldInfo f in GetType().GetFields().Where(f => f.FieldType == typeof(Action)))
 			{
@@ -272,7 +272,7 @@ namespace Ixrorio.Actions
 		/// <summary>A layout of the current map, checked while the map has it.</summary>
 		Action L(string text, Image image, string tip, MapLayout layout, System.Action<FernView> run)
 		{
-			return V(text + " Layout", image, tip, 0, run, v => v.CanLayout, v => v.CanLayout && v.CurrentLayout == layout);
+			return V(text + " Layout", image, tip, Keys.None, run, v => v.CanLayout, v => v.CanLayout && v.CurrentLayout == layout);
 		}
 
 		bool Has(Func<FernView, bool> query)
@@ -297,7 +297,7 @@ namespace Ixrorio.Actions
 		{
 			IUserPreferences u = _app.InstanceManager.UserPreferences;
 			u.ResetFormSize();
-			u.WindowState = 0;
+			u.WindowState = (int)FormWindowState.Normal;
 			u.PanelLeftExpanded = u.PanelRightExpanded = u.TopRibbonExpanded = true;
 			u.PanelRightWidth = UserPreferences.PANEL_RIGHT_WIDTH;
 			u["PanelLeftWidth"] = null;

@@ -218,7 +218,7 @@ namespace Ixrorio.Dialogs
 		/// <seealso cref="DialogCollection.IndexOf"/>
 		public bool Contains( Dialog value )
 		{
-			return List.Contains( value as Dialog );
+			return List.Contains( value );
 		}
 
 		/// <summary>

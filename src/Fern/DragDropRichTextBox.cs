@@ -16,8 +16,7 @@ namespace Ixrorio.Fern
 			string text = e.Data.GetData(DataFormats.Text) as string;
 			if (text != null)
 			{
-				int index = GetCharIndexFromPosition(PointToClient(new System.Drawing.Point(e.X, e.Y)));
-				SelectionStart = index;
+				SelectionStart = GetCharIndexFromPosition(PointToClient(new System.Drawing.Point(e.X, e.Y)));
 				SelectionLength = 0;
 				SelectedText = text;
 			}

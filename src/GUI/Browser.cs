@@ -36,7 +36,7 @@ namespace Ixrorio.GUI
 
             _documentLoadTimer = new Timer();
             _documentLoadTimer.Interval = 200;
-            _documentLoadTimer.Tick += new EventHandler(timer_Tick);
+            _documentLoadTimer.Tick += new EventHandler(_documentLoadTimer_Tick);
 
             WebBrowser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(WebBrowser_DocumentCompleted);
             WebBrowser.Navigating += new WebBrowserNavigatingEventHandler(WebBrowser_Navigating);
@@ -55,7 +55,7 @@ namespace Ixrorio.GUI
             BX_Home.Click += new EventHandler(BX_Home_Click);
             BX_More.Click += new EventHandler(BX_More_Click);
 
-            TX_Search.KeyDown += new KeyEventHandler(T_Search_KeyDown);
+            TX_Search.KeyDown += new KeyEventHandler(TX_Search_KeyDown);
 
             // Keys are the menu labels; values are prefixes to which the search text is appended.
             SearchEngines.Add("Google", "http://www.google.com/search?q=");
@@ -71,7 +71,7 @@ namespace Ixrorio.GUI
                 bi.Click += new EventHandler(SearchOption_Click);
                 BX_SearchType.SubItems.Add(bi);
             }
-            // Must be a key in SearchEngines, which T_Search_KeyDown indexes with it.
+            // Must be a key in SearchEngines, which TX_Search_KeyDown indexes with it.
             _searchEngine = "Google";
         }
 
@@ -255,7 +255,7 @@ namespace Ixrorio.GUI
             }
         }
 
-        private void timer_Tick(object sender, EventArgs e)
+        private void _documentLoadTimer_Tick(object sender, EventArgs e)
         {
             // Keeps ticking every 200 ms until the browser is idle, then stops itself.
             if (!WebBrowser.IsBusy)
@@ -518,7 +518,7 @@ namespace Ixrorio.GUI
             // Right-aligns the popup with BX_More's right edge, 3 px below it, in screen
             // coordinates. With Right = 200 and Width = 150, the client x is 50.
             Point p = PX_NavigationBar.PointToScreen(new Point(BX_More.Right - _more.Width, BX_More.Bottom + 3));
-            _more.Location = new Point(p.X, p.Y);
+            _more.Location = p;
             _more.ShowDialog();
             // ShowDialog blocks, so this runs after the form closes.
             SetSearchEngine(_more.GetSearchKey());
@@ -617,11 +617,11 @@ namespace Ixrorio.GUI
             TX_Search.WatermarkText = searchEngine;
         }
 
-        private void T_Search_KeyDown(object sender, KeyEventArgs e)
+        private void TX_Search_KeyDown(object sender, KeyEventArgs e)
         {
             if (TX_Search.Text != "")
             {
-                if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+                if (e.KeyCode == Keys.Return)
                 {
                     // The search text is escaped and appended to the engine's prefix.
                     NavigateTo(SearchEngines[_searchEngine] + Uri.EscapeDataString(TX_Search.Text));
@@ -640,7 +640,7 @@ namespace Ixrorio.GUI
 
         private void TX_Address_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 NavigateTo(TX_Address.Text);
             }

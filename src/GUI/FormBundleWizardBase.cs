@@ -75,8 +75,7 @@ namespace Ixrorio.GUI
 			{
 				// Offered after a send failure: the user can save the bundle instead, and a
 				// successful save is reported through Message.
-				string result = Export(true);
-				UpdateMessageAndSelection(result);
+				UpdateMessageAndSelection(Export(true));
 			}
 		}
 
@@ -108,7 +107,7 @@ namespace Ixrorio.GUI
 		{
 			string attachment = null;
 			// The archive is named after the open document with its extension replaced, e.g.
-			// "report.tlx" gives "report.zip"; Zip writes it relative to the current directory.
+			// "report.rtnl" gives "report.zip"; Zip writes it relative to the current directory.
 			string fileName = Path.GetFileNameWithoutExtension(this.App.InstanceServices.Filename) + ".zip";
 			TempFileCollection tfc = new TempFileCollection();
 			tfc.KeepFiles = false;
@@ -222,8 +221,7 @@ namespace Ixrorio.GUI
 			} 
 			else 
 			{
-				string result = Export(true);
-				UpdateMessageAndSelection(result);
+				UpdateMessageAndSelection(Export(true));
 			}
 		}
 

@@ -35,7 +35,7 @@ namespace Ixrorio.GUI
             _form = form;
             // An exception raised during a canvas drag takes precedence over the one passed in. It
             // is cleared at once so a later report does not pick it up again.
-            _e = (Exception)Canvas.InDragException ?? (Exception)e;
+            _exception = Canvas.InDragException ?? e;
             Canvas.InDragException = null;
             L_Main.Text =
                 LocalizedString.MESSAGE_DISPLAYING_ERROR_MESSAGEFormat(
@@ -43,7 +43,7 @@ namespace Ixrorio.GUI
                     GetDiagnostics("      {0}", 
                     delegate
                     {
-                        return  _e.Message;
+                        return  _exception.Message;
                     }));
             L_HelpUs.Text = String.Format(L_HelpUs.Text, AppAndViews.Constants.PRODUCT_NAME);
             // The on-screen report uses the UI culture and has no trailing separator.
@@ -87,7 +87,7 @@ namespace Ixrorio.GUI
         /// </summary>
         private static bool _firstTime = true;
         private FormMainRibbon _form;
-        private System.Exception _e;
+        private System.Exception _exception;
         private bool _includeFileContents;
 
         private static readonly string ERROR_LOG_DIRECTORY = Constants.CommonApplicationDataDirectory + "ErrorLog\\";
@@ -200,7 +200,7 @@ namespace Ixrorio.GUI
                     }
                 }
 
-                userFriendlyErrorReport += GetExceptionSummary(_e);
+                userFriendlyErrorReport += GetExceptionSummary(_exception);
 
                 userFriendlyErrorReport += GetDiagnostics(Resources.ERROR_REPORT_ENTRY_LICENSE, delegate()
                 {
@@ -223,11 +223,11 @@ namespace Ixrorio.GUI
 
                 SplashScreen.CloseForm();
             }
-            catch (Exception diagStacktrace)
+            catch (Exception diagnosticsError)
             {
                 userFriendlyErrorReport += Resources.ERROR_REPORT_FAILURE_MESSAGE;
                 userFriendlyErrorReport += NL;
-                userFriendlyErrorReport += GetExceptionSummary(diagStacktrace);
+                userFriendlyErrorReport += GetExceptionSummary(diagnosticsError);
             }
 
             Resources.Culture = originalCulture;
@@ -336,7 +336,7 @@ namespace Ixrorio.GUI
             this.RTB_Error.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | ((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             // The box starts at height 0 and is anchored top and bottom, so it grows with the
-            // form. The extra 100 pixels at 319 give it its visible height.
+            // form. The extra 100 pixels below give it its visible height.
             this.RTB_Error.Size = new System.Drawing.Size(440, 0);
             this.MinimumSize = new System.Drawing.Size(481, this._idealMinHeight + 100);
             // A size of (0,0) removes the maximum size limit while the report is shown.
@@ -350,7 +350,7 @@ namespace Ixrorio.GUI
             get
             {
                 // The header resource is read in the invariant culture, so the subject does not
-                // depend on the UI language. At 334 its second slot receives the exception message
+                // depend on the UI language. In B_Yes_Click its second slot receives the exception message
                 // instead of a date.
                 return Resources.ResourceManager.GetString("ERROR_REPORT_ENTRY_HEADER", System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -359,7 +359,7 @@ namespace Ixrorio.GUI
         private void B_Yes_Click(object sender, EventArgs e)
         {
             this.Hide();
-            String emailSubject = String.Format(EMAIL_SUBJECT, Constants.PRODUCT_NAME, _e.Message);
+            String emailSubject = String.Format(EMAIL_SUBJECT, Constants.PRODUCT_NAME, _exception.Message);
             string bodyToSend = "";
             // The contact address and the subject are joined to the report by these literal marker
             // strings. They appear in the sent text exactly as written.
@@ -573,18 +573,18 @@ namespace Ixrorio.GUI
         /// </summary>
         private static string AddCRsIfMultiline(string s)
         {
-            string no = "";
+            string result = "";
             bool ismultiline = (s.IndexOf('\n') >= 0 || s.IndexOf('\r') >= 0);
             if (ismultiline)
             {
-                no += Environment.NewLine;
+                result += Environment.NewLine;
             }
-            no += s;
+            result += s;
             if (ismultiline)
             {
-                no += Environment.NewLine;
+                result += Environment.NewLine;
             }
-            return no;
+            return result;
         }
 
         private void WriteToErrorLog()

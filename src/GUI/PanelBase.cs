@@ -25,10 +25,9 @@ namespace Ixrorio.GUI
 		
 		public static Color UniversalBackColor {
 		  get {
-		    Color color = Ixrorio.AppAndViews.EditionManager.IsbCisive ? // KLUDGE
+		    return Ixrorio.AppAndViews.EditionManager.IsbCisive ? // KLUDGE
           System.Drawing.Color.FromArgb(220,220,220) : // light grey
           System.Drawing.Color.FromArgb(157,185,235); // cobalt
-		    return color;
 		  }
 		}
 

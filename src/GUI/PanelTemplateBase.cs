@@ -165,7 +165,7 @@ namespace Ixrorio.GUI
                     // A heading ends the current row of tiles, so templates after it start a new
                     // flow panel placed below the heading.
                     flowPanel = null;
-                    AddSubHeading(p as TableLayoutPanel, obj.Caption);
+                    AddSubHeading(p, obj.Caption);
                 }
             }
             p.ResumeLayout(true);
@@ -209,11 +209,11 @@ namespace Ixrorio.GUI
             }
             SetupControl(iconPanel, t, toolTip);
 
-            if (((IBaseTemplate)t).Caption != null && ((IBaseTemplate)t).Caption.Trim().Length > 0)
+            if (t.Caption != null && t.Caption.Trim().Length > 0)
             {
                 Label label = new Label();
                 panel.Controls.Add(label);
-                label.Text = ((IBaseTemplate)t).Caption;
+                label.Text = t.Caption;
                 // The caption overlaps the icon by 2 px to keep the tile compact.
                 label.Top = iconPanel.Bottom - 2;
                 label.AutoSize = false;
@@ -228,7 +228,7 @@ namespace Ixrorio.GUI
                 // shorter.
                 label.Height = Math.Max(16, (int)(size.Height));
                 g.Dispose();
-                SetBodyText(t, toolTip, LocalizedString.Click_and_drag_to_add_a_X_to_the_workspaceFormat("<b>" + ((IBaseTemplate)t).Caption.ToLower() + "</b>"));
+                SetBodyText(t, toolTip, LocalizedString.Click_and_drag_to_add_a_X_to_the_workspaceFormat("<b>" + t.Caption.ToLower() + "</b>"));
                 toolTip.FooterText = t.TooltipFooter != null ? t.TooltipFooter : "";
                 SetupControl(label, t, toolTip);
                 panelHeight = iconPanel.Height + label.Height;
@@ -385,7 +385,7 @@ namespace Ixrorio.GUI
             newHeading.Title = heading.Caption;
             newHeading.HelpUrl = heading.HelpUrl;
             newHeading.HelpIcon = HelpImage;
-            newHeading.LaunchHelp += new LaunchHelpEventHandler(TitleAndLinkBar_LaunchHelp);
+            newHeading.LaunchHelp += new LaunchHelpEventHandler(TitleAndImageBar_LaunchHelp);
             newHeading.Margin = new Padding(3, 6, 3, 0);
             newHeading.Dock = DockStyle.Fill;
             newHeading.MouseDown += new MouseEventHandler(GiveFocusToScollableControl);
@@ -396,7 +396,7 @@ namespace Ixrorio.GUI
             SetSuperTooltip(newHeading.HelpButton, "", "");
         }
 
-        private void TitleAndLinkBar_LaunchHelp(object sender, LaunchHelpEventArgs args)
+        private void TitleAndImageBar_LaunchHelp(object sender, LaunchHelpEventArgs args)
         {
             App.Gui.ShowInBrowser(args.HelpPath);
         }

@@ -11,7 +11,7 @@ namespace Ixrorio.SimpleModel
 	/// The document: its maps (roots, in order), the images its boxes and background show, and its
 	/// workspace-wide state. Every operation below changes it through a command on Commands, so it
 	/// can be undone; while Commands is null (a script being read) the commands just run.
-	/// A new operation: Set(() => N(node).X, v => N(node).X = v, value), or Run(new MyCommand(...)).
+	/// A new operation: Set(() => AsNode(node).X, v => AsNode(node).X = v, value), or Run(new MyCommand(...)).
 	/// </summary>
 	public class Workspace
 	{
@@ -47,7 +47,7 @@ namespace Ixrorio.SimpleModel
 			Run(new SetCommand<T>(get, set, value));
 		}
 
-		public static Node N(INode node) { return (Node)node; }
+		public static Node AsNode(INode node) { return (Node)node; }
 
 		public Node CreateMap(MapType type, NodeFlavor flavor, string text, Point position)
 		{
@@ -72,15 +72,15 @@ namespace Ixrorio.SimpleModel
 			return AddChild(node.Parent, node.Parent.Children.IndexOf(node) + 1, flavor, text);
 		}
 
-		public void SetText(INode node, string text) { Set(() => N(node).Text, v => N(node).Text = v, text ?? ""); }
-		public void SetFlavor(INode node, NodeFlavor flavor) { Set(() => N(node).Kind, v => N(node).Kind = v, flavor); }
-		public void SetImageKey(INode node, string key) { Set(() => N(node).ImageKey, v => N(node).ImageKey = v, key ?? ""); }
-		public void SetImageDisplay(INode node, ImageDisplay display) { Set(() => N(node).ImageDisplay, v => N(node).ImageDisplay = v, display); }
-		public void SetChildrenDisplay(INode node, ChildrenDisplay display) { Set(() => N(node).ChildrenDisplay, v => N(node).ChildrenDisplay = v, display); }
-		public void LockHeading(INode node, bool locked) { Set(() => N(node).HeadingLocked, v => N(node).HeadingLocked = v, locked); }
-		public void SetMinimized(INode node, bool minimized) { Set(() => N(node).Minimized, v => N(node).Minimized = v, minimized); }
-		public void SetLayout(INode node, MapLayout layout) { Set(() => N(node).Layout, v => N(node).Layout = v, layout); }
-		public void SetMapPosition(INode map, Point position) { Set(() => N(map).Position, v => N(map).Position = v, position); }
+		public void SetText(INode node, string text) { Set(() => AsNode(node).Text, v => AsNode(node).Text = v, text ?? ""); }
+		public void SetFlavor(INode node, NodeFlavor flavor) { Set(() => AsNode(node).Kind, v => AsNode(node).Kind = v, flavor); }
+		public void SetImageKey(INode node, string key) { Set(() => AsNode(node).ImageKey, v => AsNode(node).ImageKey = v, key ?? ""); }
+		public void SetImageDisplay(INode node, ImageDisplay display) { Set(() => AsNode(node).ImageDisplay, v => AsNode(node).ImageDisplay = v, display); }
+		public void SetChildrenDisplay(INode node, ChildrenDisplay display) { Set(() => AsNode(node).ChildrenDisplay, v => AsNode(node).ChildrenDisplay = v, display); }
+		public void LockHeading(INode node, bool locked) { Set(() => AsNode(node).HeadingLocked, v => AsNode(node).HeadingLocked = v, locked); }
+		public void SetMinimized(INode node, bool minimized) { Set(() => AsNode(node).Minimized, v => AsNode(node).Minimized = v, minimized); }
+		public void SetLayout(INode node, MapLayout layout) { Set(() => AsNode(node).Layout, v => AsNode(node).Layout = v, layout); }
+		public void SetMapPosition(INode map, Point position) { Set(() => AsNode(map).Position, v => AsNode(map).Position = v, position); }
 		public void SetBackgroundImage(string key) { Set(() => BackgroundImage, v => BackgroundImage = v, key ?? ""); }
 		public void SetLocked(bool locked) { Set(() => Locked, v => Locked = v, locked); }
 
@@ -94,7 +94,7 @@ namespace Ixrorio.SimpleModel
 		public void SetHyperlink(INode node, string url, string description, bool openExternally)
 		{
 			IHyperlink link = string.IsNullOrEmpty(url) && string.IsNullOrEmpty(description) ? Hyperlink.None : new Hyperlink(url, description, openExternally);
-			Set(() => N(node).Hyperlink, v => N(node).Hyperlink = v, link);
+			Set(() => AsNode(node).Hyperlink, v => AsNode(node).Hyperlink = v, link);
 		}
 
 		/// <summary>Moves a branch under newParent (null: it becomes a map) at index (-1: last).</summary>

@@ -220,11 +220,11 @@ namespace YACLAP
         {
             // A missing variable returns a new, empty VVPair rather than null, so callers should
             // check Exists first to tell the two cases apart.
-            get { return (VVPair)_pairs[variable]; }
+            get { return _pairs[variable]; }
         }
         public VVPair this[int index]
         {
-            get { return (VVPair)_pairs[index]; }
+            get { return _pairs[index]; }
         }
         /// <summary>The arguments that are not parameters, in the order met.</summary>
         public StringCollection NonParameters
@@ -300,8 +300,7 @@ namespace YACLAP
             }
 
             // else add the variable
-            VVPair newPair = new VVPair(variable, value);
-            this.List.Add(newPair);
+            this.List.Add(new VVPair(variable, value));
         }
         /// <summary>
         /// Returns an unattached empty pair when the name is not found; a value set on that pair is

@@ -20,7 +20,7 @@ namespace Ixrorio.AppAndViews.Utils
 		Image _expandedIcon, _collapsedIcon;
 		static readonly Image OpenArrow = Arrow(true), ClosedArrow = Arrow(false);
 
-		public ExpandablePanel(Color bg1, Color bg2, Color outline, Color font, Image helpImage)
+		public ExpandablePanel(Color gradientTop, Color gradientBottom, Color outline, Color fontColor, Image helpImage)
 		{
 			ColumnCount = 1;
 			ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
@@ -28,10 +28,10 @@ namespace Ixrorio.AppAndViews.Utils
 			AutoSize = true;
 			AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			Dock = DockStyle.Fill;
-			_bar.GradientTop = bg1;
-			_bar.GradientBottom = bg2;
+			_bar.GradientTop = gradientTop;
+			_bar.GradientBottom = gradientBottom;
 			_bar.Outline = outline;
-			_bar.ForeColor = font;
+			_bar.ForeColor = fontColor;
 			_bar.Font = new Font(Font, FontStyle.Bold);
 			_bar.HelpIcon = helpImage;
 			_bar.Dock = DockStyle.Fill;

@@ -22,15 +22,15 @@ namespace Ixrorio.GUI.Forms
 			BX_Launch.Click += new EventHandler(BX_Launch_Click);
 			TX_Link.KeyDown += new KeyEventHandler(TX_Link_KeyDown);
 		}
-		// Construct the form, passing it the GUI
+		// Construct the form, passing it the browser
 		internal FormExploreMore
 			(
-			Browser gui
+			Browser browser
 			) : this()
 		{
 			// Every handler uses _browser, so the form must be built through this constructor.
-			DesignByContract.DBC.Require(gui != null);
-			_browser = gui;
+			DesignByContract.DBC.Require(browser != null);
+			_browser = browser;
             // Drops the designer's placeholder items so the list holds only the configured engine
             // keys.
             cb_SearchOptions.Items.Clear();
@@ -44,8 +44,7 @@ namespace Ixrorio.GUI.Forms
         
 		void TX_Link_KeyDown(object sender, KeyEventArgs e)
 		{
-			// Enter and Return share one key value, so this matches that single key.
-			if(e.KeyCode ==(Keys.Enter | Keys.Return))
+			if(e.KeyCode == Keys.Return)
 			{
 				_browser.NavigateTo(TX_Link.Text);
 				Close();

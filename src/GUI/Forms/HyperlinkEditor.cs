@@ -12,7 +12,7 @@ namespace Ixrorio.GUI.Forms
 {
 	public class HyperlinkEditor : Office2007Form
 	{
-    private ControllerNode _c;
+    private ControllerNode _controllerNode;
     private FernView _view;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.RadioButton RB_External;
@@ -45,9 +45,8 @@ namespace Ixrorio.GUI.Forms
 		{
       DBC.Require(view != null);
 			_view = view;
-    	_c = view.GetControllerNode(_view.App.CurrentAbstraction);
-			INode node = _c.Abstraction;
-			IHyperlink hyperlink = node.Hyperlink;
+    	_controllerNode = view.GetControllerNode(_view.App.CurrentAbstraction);
+			IHyperlink hyperlink = _controllerNode.Abstraction.Hyperlink;
 			TX_Link.Text = hyperlink.Url;
 			TX_Description.Text= hyperlink.Description;
 			RB_External.Checked = hyperlink.OpenExternally;
@@ -67,24 +66,24 @@ namespace Ixrorio.GUI.Forms
 
     #region Button Handlers
 
-    private void B_Ok_Click(object sender, EventArgs e)
+    private void BX_Ok_Click(object sender, EventArgs e)
 		{
       // Writes the link, description and open-externally flag back through the app, not directly
       // to the node.
-      _view.App.SetHyperlink(_c.Abstraction, "", TX_Link.Text, TX_Description.Text, RB_External.Checked);
+      _view.App.SetHyperlink(_controllerNode.Abstraction, "", TX_Link.Text, TX_Description.Text, RB_External.Checked);
       Close();
 		}
 
-		private void B_Cancel_Click(object sender, EventArgs e)
+		private void BX_Cancel_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
 
-		private void B_Remove_Click(object sender, EventArgs e)
+		private void BX_Remove_Click(object sender, EventArgs e)
 		{
       // Removing means storing an empty URL and description. The open-externally flag is still
       // passed with its current value.
-      _view.App.SetHyperlink(_c.Abstraction, "", "", "", RB_External.Checked);
+      _view.App.SetHyperlink(_controllerNode.Abstraction, "", "", "", RB_External.Checked);
       Close();
 		}
     private void BX_Browse_Click(object sender, EventArgs e)
@@ -196,21 +195,21 @@ namespace Ixrorio.GUI.Forms
 			resources.ApplyResources(this.BX_Cancel, "BX_Cancel");
 			this.BX_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.BX_Cancel.Name = "BX_Cancel";
-			this.BX_Cancel.Click += new System.EventHandler(this.B_Cancel_Click);
+			this.BX_Cancel.Click += new System.EventHandler(this.BX_Cancel_Click);
 			// 
 			// BX_Remove
 			// 
 			this.BX_Remove.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 			resources.ApplyResources(this.BX_Remove, "BX_Remove");
 			this.BX_Remove.Name = "BX_Remove";
-			this.BX_Remove.Click += new System.EventHandler(this.B_Remove_Click);
+			this.BX_Remove.Click += new System.EventHandler(this.BX_Remove_Click);
 			// 
 			// BX_Ok
 			// 
 			this.BX_Ok.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 			resources.ApplyResources(this.BX_Ok, "BX_Ok");
 			this.BX_Ok.Name = "BX_Ok";
-			this.BX_Ok.Click += new System.EventHandler(this.B_Ok_Click);
+			this.BX_Ok.Click += new System.EventHandler(this.BX_Ok_Click);
 			// 
 			// labelX4
 			// 

@@ -289,9 +289,7 @@ namespace Ixrorio.GUI.Forms {
                                 if (!(e.KeyCode == Keys.Down)) {
                                     if (!(e.KeyCode == Keys.Prior)) {
                                         if (!(e.KeyCode == Keys.Next)) {
-                                            var msg = GetTabTag(sender);
-
-                                            msg = LocalizedString.MESSAGE_READ_ONLY_PANELFormat(msg);
+                                            var msg = LocalizedString.MESSAGE_READ_ONLY_PANELFormat(GetTabTag(sender));
 
 
                                             FadeOutBox.Show(msg, "");
@@ -325,12 +323,12 @@ namespace Ixrorio.GUI.Forms {
         /// </summary>
         protected void WebBrowser_Navigating(object sender, WebBrowserNavigatingEventArgs e) {
             var file_path = "";
-            var args = e.Url.AbsolutePath;
+            var urlPath = e.Url.AbsolutePath;
             var temp_path = ""; //full path
             var b = sender as Browser;
             // A link to a project file is downloaded to a temporary file and opened as untitled
             // instead of being shown in the browser.
-            if (args.Contains(Constants.FILE_EXT)) {
+            if (urlPath.Contains(Constants.FILE_EXT)) {
                 e.Cancel = true;
                 FadeOutBox.HideBox();
                 var filename = "";
@@ -350,14 +348,14 @@ namespace Ixrorio.GUI.Forms {
                     App.InstanceServices.CloseAndOpenAsUntitled(file_path);
                 }
             }
-            else if (args.Contains(INTERACTIVE_WIZ_IDENTIFIER))
+            else if (urlPath.Contains(INTERACTIVE_WIZ_IDENTIFIER))
             {
                 e.Cancel = true;
                 App.Gui.ShowIntroWizard();
             }
-            else if (args.Contains(HELP_IDENTIFIER)) {
+            else if (urlPath.Contains(HELP_IDENTIFIER)) {
                 e.Cancel = true;
-                var topic = args.Replace(HELP_IDENTIFIER, "");
+                var topic = urlPath.Replace(HELP_IDENTIFIER, "");
                 // Only encoded spaces are decoded; other percent escapes reach HelpManager as they
                 // are, e.g. "/TOPIC=ShowHelp:Getting%20Started" gives "Getting Started".
                 topic = topic.Replace("%20", " ");

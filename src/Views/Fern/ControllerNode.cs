@@ -51,17 +51,17 @@ namespace Ixrorio.Views.Fern
 					yield return c;
 		}
 
-		/// <summary>
-		/// Lays out every map of the workspace as a tree: each map from its Position (the top left
-		/// of its tree), children below their parent and centred under it, following each map's
-		/// MapLayout and each box's ChildrenDisplay and Minimized.
-		/// </summary>
 		/// <summary>The first box of a map whose layout is not Normal (the one that sets the map's layout), or null.</summary>
 		internal static Node LayoutFocus(INode map)
 		{
 			return map.DepthFirstOrdered(true).Cast<Node>().FirstOrDefault(n => n.Layout != MapLayout.Normal);
 		}
 
+		/// <summary>
+		/// Lays out every map of the workspace as a tree: each map from its Position (the top left
+		/// of its tree), children below their parent and centred under it, following each map's
+		/// MapLayout and each box's ChildrenDisplay and Minimized.
+		/// </summary>
 		internal static List<ControllerNode> LayOut(Workspace ws, Canvas canvas)
 		{
 			List<ControllerNode> maps = new List<ControllerNode>();
