@@ -699,17 +699,17 @@ namespace Ixrorio.GUI {
 			{
 				// The width the adjusted panel may have while still leaving MIN_SPACE for the
 				// workspace beside the other visible panel.
-				int otherWidth = this.Width - MIN_SPACE - VisibleWidth(pOther);
-				if (otherWidth >= min)
+				int availableWidth = this.Width - MIN_SPACE - VisibleWidth(pOther);
+				if (availableWidth >= min)
 				{
 					// Just make the adjustee smaller.
-					pAdjust.Width = otherWidth;
+					pAdjust.Width = availableWidth;
 				}
 				else
 				{
 					// The other panel is already too small.
 					// Start making it smaller.
-					pOther.Width -= min-otherWidth;
+					pOther.Width -= min-availableWidth;
 					pAdjust.Width = min;
 				}
 			}
