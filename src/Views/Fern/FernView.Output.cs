@@ -25,6 +25,8 @@ namespace Ixrorio.Views.Fern
 		PrintDocument _print;
 		PrintZoom _printZoom = PrintZoom.PercentScale100;
 		int _page;
+		/// <summary>The orientation Portrait/Landscape set, for the page layout when there is no printer.</summary>
+		bool _landscape;
 
 		#region Print and page layout
 
@@ -52,7 +54,7 @@ namespace Ixrorio.Views.Fern
 		/// <summary>Checked of PrintMultiPageGuides: each page of a print of several pages gets a frame and its number.</summary>
 		public bool MultiPageGuides { get; private set; }
 		/// <summary>Checked of PrintLandscape; false: PrintPortrait is checked.</summary>
-		public bool IsLandscape { get { return PrintDocument.DefaultPageSettings.Landscape; } }
+		public bool IsLandscape { get { return PrintDocument.PrinterSettings.IsValid ? PrintDocument.DefaultPageSettings.Landscape : _landscape; } }
 		/// <summary>The print zoom (the item of the print zoom list to select).</summary>
 		public PrintZoom PrintZoom { get { return _printZoom; } }
 
@@ -89,7 +91,7 @@ namespace Ixrorio.Views.Fern
 
 		void SetLandscape(bool landscape)
 		{
-			PrintDocument.DefaultPageSettings.Landscape = landscape;
+			PrintDocument.DefaultPageSettings.Landscape = _landscape = landscape;
 			Zoomed();
 		}
 
@@ -150,20 +152,13 @@ namespace Ixrorio.Views.Fern
 			return pages;
 		}
 
-		/// <summary>The printable part of a page in world units; A4 when there is no printer.</summary>
-		static SizeF Printable(PageSettings p)
+		/// <summary>The printable part of a page in world units; with no printer, A4 with the default margins in the view's orientation.</summary>
+		SizeF Printable(PageSettings p)
 		{
-			SizeF paper;
-			try
-			{
-				paper = new SizeF(p.PaperSize.Width, p.PaperSize.Height);
-			}
-			catch (InvalidPrinterException)
-			{
-				paper = new SizeF(827, 1169);
-			}
-			Margins m = p.Margins;
-			if (p.Landscape)
+			bool printer = p.PrinterSettings.IsValid;
+			SizeF paper = printer ? new SizeF(p.PaperSize.Width, p.PaperSize.Height) : new SizeF(827, 1169);
+			Margins m = printer ? p.Margins : new Margins();
+			if (printer ? p.Landscape : _landscape)
 				paper = new SizeF(paper.Height, paper.Width);
 			return new SizeF((paper.Width - m.Left - m.Right) * UNITS_PER_HUNDREDTH, (paper.Height - m.Top - m.Bottom) * UNITS_PER_HUNDREDTH);
 		}
